@@ -1,0 +1,36 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows this mesh only while car index 2 is selected, the same test as the car 2 body.
+/// </summary>
+public class car3_mesh_sc : MonoBehaviour 
+{
+
+	
+	
+	Material[] mats;
+	Renderer rende;
+	MeshRenderer meshrende;
+	
+	float a;
+	
+	void Start () 
+	{
+		rende = this.gameObject.GetComponent<Renderer>();
+		meshrende = this.gameObject.GetComponent<MeshRenderer>();
+		mats = rende.materials;
+	}
+		
+	void Update () 
+	{
+		if(Ana.car_selected_i != 2)
+		{
+			meshrende.enabled = false;
+			return;
+		}
+		else
+		{
+			meshrende.enabled = true;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// Hides car 6's tyre mesh unless car 6 is selected.
+/// </summary>
+public class car6_lastikmesh_sc : MonoBehaviour {
+
+	private MeshRenderer meshrende;
+	
+	void Start () {
+		meshrende = gameObject.GetComponent<MeshRenderer>();
+	}
+	
+	
+	void Update () {
+		// Checked every frame so switching cars hides it at once.
+		if(Ana.car_selected_i != 6)
+		{
+			meshrende.enabled = false;
+			return;
+		}
+		else
+		{
+			meshrende.enabled = true;
+		}
+	}
+}

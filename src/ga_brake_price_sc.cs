@@ -1,0 +1,67 @@
+using UnityEngine;
+
+public class ga_brake_price_sc : MonoBehaviour {
+
+	private UILabel lab;
+
+	/*
+	 *	Use this for initialization.
+	 */
+	void Start () {
+		
+		lab = gameObject.GetComponent<UILabel>();
+		
+	}//Start.
+	
+	/*
+	 *	Update is called once per frame.
+	 */
+	void Update () {
+		
+		if(Mathf.Abs(Ana.l_scar[Ana.car_selected_i].brake - Ana.l_defcar[Ana.car_selected_i].BRAKE_MAX) < 0.001f){
+			
+			lab.enabled = false;
+			
+		}else{
+			
+			lab.enabled = true;
+			
+			//Расчитаем цену.
+			float xc;
+			int yc;
+			
+			//Make gold.
+			xc = Ana.l_scar[Ana.car_selected_i].brake - Ana.l_defcar[Ana.car_selected_i].BRAKE_DEF;
+			
+			// Steps bought above BRAKE_DEF; rounding absorbs float drift such as 2.9999.
+			yc = Mathf.RoundToInt(xc*100);
+			
+			xc = yc;
+			
+			// Caps the exponent so 2^18*100 still fits in an int.
+			if(xc > 18.0f) xc = 18;
+			
+			//2 ^ x.
+			xc = Mathf.Pow(2.0f,xc);
+			
+			yc = Mathf.RoundToInt(xc);
+			
+			yc *= 100;
+			
+			// E.g. 3 steps: 2^3*100 = 800; from 9 steps (51200) the price holds at 50000.
+			if(yc > 50000) yc = 50000;
+			
+			//Запишем нужную цену.
+			Ana.need_gold_brake = yc;
+			
+			lab.text = yc.ToString();
+			
+		}//Else brake not max.
+		
+		
+	}//Update.
+
+
+
+
+}//class ga_brake_price_sc.

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class mode6_hs : MonoBehaviour {
+
+	private UILabel l_l;
+
+	// Use this for initialization
+	void Start () {
+	
+		l_l = gameObject.GetComponent<UILabel>();
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		// Rewritten every frame, so the label follows Ana.hscore_slow.
+		l_l.text = Ana.hscore_slow.ToString();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class renkayar : MonoBehaviour {
+
+ void Start () {
+ }
+ void Update () {
+ }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class sola_sc : MonoBehaviour {
+ void Start () {
+ }
+ void Update () {
+ }
+ /// <summary>
+ /// NGUI press hook: the flag holds true while pressed and clears on release.
+ /// </summary>
+ void OnPress (bool isDown){if(isDown){Ana.ctrl_sola_b=true;}else{Ana.ctrl_sola_b=false;}}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class teker_sc : MonoBehaviour {
+    float a = 0;
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // Spins 360 degrees per second around x, scaled by deltaTime so it stops when time scale
+        // is 0.
+        transform.localRotation = Quaternion.Euler(transform.localRotation.eulerAngles.x + Time.deltaTime * 360, transform.localRotation.eulerAngles.y, transform.localRotation.eulerAngles.z);
+    }
+}
