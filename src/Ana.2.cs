@@ -448,11 +448,12 @@ public static partial class Ana
 		Ana.ON_L = 150f;
 		Ana.ARKA_L = 20f;
 		Ana.HIZ_FARK = 20f;
-		Ana.mywheelData = new Ana.MyWheelData[4];
-		Ana.mywheelData[0] = new Ana.MyWheelData();
-		Ana.mywheelData[1] = new Ana.MyWheelData();
-		Ana.mywheelData[2] = new Ana.MyWheelData();
-		Ana.mywheelData[3] = new Ana.MyWheelData();
+		Ana.yer_dist = 20f;
+		Ana.mywheelData = new MyWheelData[4];
+		Ana.mywheelData[0] = new MyWheelData();
+		Ana.mywheelData[1] = new MyWheelData();
+		Ana.mywheelData[2] = new MyWheelData();
+		Ana.mywheelData[3] = new MyWheelData();
 		// The wheel arrays are sized by CAR_COUNT rather than the 40 used for traffic cars.
 		Ana.gowheel0 = new GameObject[Ana.CAR_COUNT];
 		Ana.gowheel1 = new GameObject[Ana.CAR_COUNT];
@@ -586,6 +587,7 @@ public static partial class Ana
 
 	public static void StartSoft()
 	{
+		Ana.start_b = true;
 	}
 
 	/// <summary>

@@ -1,159 +1,50 @@
 using UnityEngine;
 
-public static class Ana {
-
-public static UIPanel Panel_iap_ing;
-public static UIPanel Panel_iap_ok;
-public static UIPanel Panel_iap_err;
-
-public static GameObject aaaa;
-
-public static bool ctrl_gaz_b;
-public static bool ctrl_firen_b;
-public static bool ctrl_saga_b;
-public static bool ctrl_sola_b;
-
-public static bool rain_b;
-
-public static float v_kmh;
-public static int ctrl_m;
-
-public static AudioSource firen_ses;
-
-    public static AudioSource gaz2_ses;
-
-    public static AudioSource neg_ses;
-
-    public static AudioSource gaz1_ses;
-
-    public static AudioSource ivme2_ses;
-
-    public static AudioSource kayma_ses;
-
-    public static AudioSource gol0_ses;
-
-    public static AudioSource music_ses;
-
-    public static AudioSource wind_ses;
-
-    public static AudioSource eng_ses;
+public static partial class Ana {
 
 
-public static AudioSource ses_menu;
-
-public static int car_selected_i;
-
-public static UIPanel mode_uip;
-public static UIPanel cevre_uip;
-public static UIPanel oyun_uip;
-public static UIPanel main_uip;
-public static UIPanel garage_uip;
-public static UIPanel pause_uip;
-
-public static UIPanel sets_uip;
-public static UIPanel karne_uip;
-public static UIPanel ready_uip;
-public static UIPanel start_uip;
-
-public static UIPanel kgames_uip;
-
-public static UIPanel stats_uip;
-public static UIPanel games_uip;
-public static UIPanel bonus_uip;
-public static UIPanel store_uip;
-    public static UIPanel cikis_uip;
-
-public static UISprite motor_uis;
-public static UISprite boya_uis;
-public static UISprite dovme_uis;
-public static UISprite karnerew;
-
-public static float oyun_gecen_t;
-public static int oyun_puan;
-
-public static int mn_m;
-public static int mn_garage;
-public static int mn_kirik;
-public static int mn_main_m;
-public static int mn_game_m;
-public static int mn_karne_a;
-
-public static bool game_b;
-public static bool golgeexp_b;
-
-public static TweenScale ready_tw;
-public static TweenScale start_tw;
-
-public static float karne_gold_c;
-
-public static GameObject cardet0;
-public static GameObject cardet1;
-public static GameObject cardet2;
-public static GameObject cardet3;
-public static GameObject cardet4;
-public static GameObject cardet5;
-public static GameObject cardet6;
-public static GameObject cardet7;
-public static GameObject cardet8;
-public static GameObject cardet9;
-public static GameObject cardet10;
-public static GameObject cardet11;
-public static GameObject cardet12;
-public static GameObject cardet13;
-public static GameObject cardet14;
-public static GameObject cardet15;
-public static GameObject[] shgb;
-public static GameObject[] shgu;
-public static GameObject[] shsa;
-public static bool rain_degis_b;
-
-public static UILabel karne_totgold_uil;
-public static UILabel karne_baslik_skor_lb;
-public static UILabel karne_baslik_tskor_lb;
-public static UILabel karne_yeniskor_lb;
-public static UILabel karne_yenitskor_lb;
-
-public static UILabel karne_aracenkaz_lb;
-public static UILabel karne_mesbitti_lb;
-public static UILabel karne_zamanbitti_lb;
-public static UILabel karne_skor_lb;
-public static UILabel karne_tskor_lb;
-
-public static UISprite karne_kose1;
-public static UISprite karne_kose2;
-public static UISprite karne_kose3;
-public static UISprite karne_kose4;
-
-public static int golge_m;
-
-public static bool otogaz_b;
-
-public static bool any_purchase_b;
-
-public static UISprite tip0_gaz; 
-public static UISprite tip0_firen; 
-
-public static UISprite tip1_gaz; 
-public static UISprite tip1_firen; 
-public static UISprite tip1_sola; 
-public static UISprite tip1_saga; 
-
-public static UISprite tip2_sola; 
-public static UISprite tip2_saga; 
-public static UISprite tip2_firen; 
 
 
-public static camkirik kirik_so;
-public static camrain rain_so;
 
-public static int oyna_c;
 
-public static GameObject sun1;
-public static GameObject sun2;
 
-public static GameObject gokk;
 
-public static bool rateskor_b;
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
+
 
 /// <summary>
 /// Rebuilds every screen from the state fields, so callers set mn_m, mn_main_m, mn_garage,

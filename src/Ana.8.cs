@@ -1,47 +1,14 @@
 using UnityEngine;
 
-public static class Ana
+public static partial class Ana
 {
-	public static GameObject genel;
-	public static Acar[]	acars;
-	public static float		v_kmh;
 
-	public static AudioSource gol0_ses;
-	public static AudioSource pozses;
-	public static AudioSource negses;
-	public static AudioSource kediislikses;
-	public static AudioSource ses_solla1top;
-	public static AudioSource ses_solla2top;
-	public static AudioSource ses_solla3top;
 
-	public static int		car_selected_i;
 
-	public static UISprite			puan_uis;
-	public static UISprite			puansol_uis;
-	public static UISprite			puansag_uis;
-	public static UILabel			puan_uil;
-	public static UILabel			puansol_uil;
-	public static UILabel			puansag_uil;
-	public static int				oyun_puan;
 	
-	public static bool[]	fbx;
 	
-	public static int[] 	karne_sayaclar;
 
-	public static float 	combo_c;
-	public static int 		combo_a;
-	public static int 	combo_max;
-	public static bool[] 	golbildirim;
-	public static int 		ladder_m;
-	public static float 	ladder_c;
-	public static float 	ladder_onceki_posx;
-	public static bool		yon_onceki_b;
-	public static UISprite combo_uis;
 	
-	public static float set_derece_c;
-	public static int[] 	stats;
-	public static bool		rateilk_b;
-	public static bool		rateskor_b;
 	
 	/// <summary>
 	/// Picks the side whose offset is smaller in magnitude; when both are equal the asag side wins.
@@ -320,8 +287,8 @@ public static class Ana
 		golbildirim[3] = false;
 	}
 	/// <summary>
-	/// Called from the ladder with i = 1 to 4. Every step adds 3000 to oyun_puan, whatever the
-	/// label shows. From i = 2 up, set_derece_c also grows with speed. Any other i changes only the
+	/// Called from the ladder with i = 1 to 4. Each step adds to oyun_puan what its label shows
+	/// (3000, 9000, 15000, 25000). From i = 2 up, set_derece_c also grows with speed. Any other i changes only the
 	/// counters, the combo and golbildirim.
 	/// </summary>
 	public static void Goal3(bool saga, int i)
@@ -341,21 +308,21 @@ public static class Ana
 		else if (i==2)
 		{
 			puan_uil.text="9000";
-			oyun_puan += 3000;
+			oyun_puan += 9000;
 			set_derece_c += v_kmh * 1000;
 			stats[12]++;
 		}
 		else if (i==3)
 		{
 			puan_uil.text="15000";
-			oyun_puan += 3000;
+			oyun_puan += 15000;
 			set_derece_c += v_kmh * 5000;
 			stats[13]++;
 		}
 		else if (i==4)
 		{
 			puan_uil.text="25000";
-			oyun_puan += 3000;
+			oyun_puan += 25000;
 			set_derece_c += v_kmh * 10000;
 		}
 		karne_sayaclar[6]++;

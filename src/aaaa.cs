@@ -47,6 +47,7 @@ public class aaaa : MonoBehaviour {
 	
 	private void Update () {
 		Ana.Oyun();
+		Ana.PerSave();
 		if(Ana.mn_m!=4) { return; }
 		
 		TEKER_ACI_MAX = 16f + 8f*Ana.upg_steer;

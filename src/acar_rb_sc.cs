@@ -115,6 +115,7 @@ public class acar_rb_sc : MonoBehaviour
         PerTime();
         PerRot();
         PerRotDuzelt();
+        PerV();
         v_ms = Ana.acars[no].v_anlik / 3.6f;
         if (yavasla_b || acil_yavasla_b)
         {

@@ -6,6 +6,6 @@ public class sag_zaman_sp_sc : MonoBehaviour {
 a=gameObject.GetComponent<UISprite>();
  }
  void Update () {
-switch(Ana.rmode_m){case 1:case 3:case 4:case 6:a.enabled=true;break;default:a.enabled=true;break;}
+switch(Ana.rmode_m){case 1:case 3:case 4:case 6:a.enabled=true;break;default:a.enabled=false;break;}
  }
 }

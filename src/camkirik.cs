@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Cracked-screen image effect on the main camera; drawing is the engine's, so only its enabled switch is kept.
+/// </summary>
+public class camkirik : MonoBehaviour {
+}
