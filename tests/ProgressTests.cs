@@ -4,7 +4,6 @@ using UnityEngine;
 using Xunit;
 
 // Job 10: progress kept in the save files and read back.
-[Collection("scene")]
 public class ProgressTests : IDisposable
 {
 	readonly string folder = Path.Combine(Path.GetTempPath(), "es2-" + Guid.NewGuid().ToString("N"));
