@@ -10,7 +10,8 @@ public abstract class GameTest : IDisposable
 {
 	protected readonly string folder = Path.Combine(Path.GetTempPath(), "es2-" + Guid.NewGuid().ToString("N"));
 
-	protected GameTest() { ES2.folder = folder; Engine.Reset(); }
+	// Ana's statics outlive the scene between tests; the main-menu sub-page is one that no start resets (a fresh process has 0).
+	protected GameTest() { ES2.folder = folder; Engine.Reset(); Ana.mn_main_m = 0; }
 
 	/// <summary>Starts the game as the example does and checks its first frame.</summary>
 	protected void Start() { Host.Start(); NoExceptions(); }
