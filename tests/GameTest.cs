@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -12,8 +13,14 @@ public abstract class GameTest : IDisposable
 
 	protected GameTest() { ES2.folder = folder; Engine.Reset(); }
 
-	/// <summary>Starts the game as the example does and checks its first frame.</summary>
-	protected void Start() { Host.Start(); NoExceptions(); }
+	/// <summary>Starts the game as the example does, with Ana's statics as fresh as a new process's, and checks its first frame.</summary>
+	protected void Start()
+	{
+		foreach (FieldInfo f in typeof(Ana).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		Host.Start();
+		NoExceptions();
+	}
 
 	protected static void Click(string name) { Assert.Equal("", Host.Click(name)); Host.Frames(Host.Dt); }
 
