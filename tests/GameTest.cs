@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -13,8 +14,14 @@ public abstract class GameTest : IDisposable
 	// Ana's statics outlive the scene between tests; the main-menu sub-page is one that no start resets (a fresh process has 0).
 	protected GameTest() { ES2.folder = folder; Engine.Reset(); Ana.mn_main_m = 0; }
 
-	/// <summary>Starts the game as the example does and checks its first frame.</summary>
-	protected void Start() { Host.Start(); NoExceptions(); }
+	/// <summary>Starts the game as the example does, with Ana's statics as fresh as a new process's, and checks its first frame.</summary>
+	protected void Start()
+	{
+		foreach (FieldInfo f in typeof(Ana).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		Host.Start();
+		NoExceptions();
+	}
 
 	protected static void Click(string name) { Assert.Equal("", Host.Click(name)); Host.Frames(Host.Dt); }
 
