@@ -456,6 +456,7 @@ public static partial class Ana
 				stats[4] += (int)karne_gold_c;
 
 				gold_set += (int)karne_gold_c;
+				SaveStart();
 				mn_karne_m = 6;
 
 				

@@ -11,8 +11,7 @@ public abstract class GameTest : IDisposable
 {
 	protected readonly string folder = Path.Combine(Path.GetTempPath(), "es2-" + Guid.NewGuid().ToString("N"));
 
-	// Ana's statics outlive the scene between tests; the main-menu sub-page is one that no start resets (a fresh process has 0).
-	protected GameTest() { ES2.folder = folder; Engine.Reset(); Ana.mn_main_m = 0; }
+	protected GameTest() { ES2.folder = folder; Engine.Reset(); }
 
 	/// <summary>Starts the game as the example does, with Ana's statics as fresh as a new process's, and checks its first frame.</summary>
 	protected void Start()

@@ -64,6 +64,9 @@ public class PauseResultsTests : GameTest
 
 		Click("karne_kose2");
 		Assert.Equal(Ana.hscore60, Label("mode1_hs"));
+		Host.Frames(1.1f);
+		Start();
+		Assert.Equal(gold + sum, Ana.gold_set);
 	}
 
 	[Fact]
