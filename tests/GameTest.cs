@@ -18,6 +18,7 @@ public abstract class GameTest : IDisposable
 	{
 		foreach (FieldInfo f in typeof(Ana).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		UnityEngine.Random.InitState(1);
 		Host.Start();
 		NoExceptions();
 	}
