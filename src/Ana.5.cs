@@ -2,50 +2,6 @@ using UnityEngine;
 
 public static partial class Ana {
 
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 /// <summary>
 /// Rebuilds every screen from the state fields, so callers set mn_m, mn_main_m, mn_garage,
 /// mn_game_m and mn_karne_a first and then call this once. It first hides everything, then turns on

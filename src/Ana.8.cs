@@ -2,14 +2,6 @@ using UnityEngine;
 
 public static partial class Ana
 {
-
-
-
-	
-	
-
-	
-	
 	/// <summary>
 	/// Picks the side whose offset is smaller in magnitude; when both are equal the asag side wins.
 	/// Offsets of 1.1 or more on the chosen side award nothing and leave combo and ladder
