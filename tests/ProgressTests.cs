@@ -1,15 +1,9 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 // Job 10: progress kept in the save files and read back.
-public class ProgressTests : IDisposable
+public class ProgressTests : GameTest
 {
-	readonly string folder = Path.Combine(Path.GetTempPath(), "es2-" + Guid.NewGuid().ToString("N"));
-
-	public ProgressTests() { ES2.folder = folder; Engine.Reset(); }
-	public void Dispose() { if (Directory.Exists(folder)) Directory.Delete(folder, true); }
 
 	[Fact]
 	public void FirstRunValuesThenSavedValuesComeBack()
