@@ -18,7 +18,7 @@ public class InventoryTests : GameTest
 		Assert.Same(Item(1), eq.GetItem(InvBaseItem.Slot.Shield).baseItem);
 		Assert.Null(eq.GetItem(InvBaseItem.Slot.Body));
 		Assert.Null(Scene.Get("inv_player").GetComponent<EquipItems>());
-		Assert.Equal("sword_model", Scene.Get("inv_hand").transform.GetChild(0).name.Replace("(Clone)", ""));
+		Assert.Equal("sword_model", Scene.Get("inv_hand").transform.GetChild(0).name);
 
 		GameObject other = new GameObject("other");
 		other.AddComponent<EquipItems>().itemIDs = new[] { 2, 99 };

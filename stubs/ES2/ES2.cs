@@ -35,11 +35,6 @@ public static class ES2
 		return tag == null || Load(file).ContainsKey(tag);
 	}
 
-	public static void Delete(string file)
-	{
-		if (File.Exists(PathOf(file))) File.Delete(PathOf(file));
-	}
-
 	internal static string PathOf(string file) { return Path.Combine(folder, file); }
 
 	/// <summary>Tag to (type, value) as written, in file order.</summary>
@@ -97,8 +92,6 @@ public class ES2Reader : IDisposable
 
 	/// <summary>Opens the file; throws FileNotFoundException when it does not exist.</summary>
 	public static ES2Reader Create(string file) { return new ES2Reader(file); }
-
-	public bool TagExists(string tag) { return mData.ContainsKey(tag); }
 
 	public T Read<T>(string tag)
 	{

@@ -1,4 +1,5 @@
 // Stand-in for NGUI's inventory example containers: InvEquipment, UIItemStorage and the UIItemSlot base.
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -9,8 +10,9 @@ using UnityEngine;
 /// </summary>
 public class InvEquipment : MonoBehaviour
 {
-	InvGameItem[] mItems = new InvGameItem[8];
+	InvGameItem[] mItems = new InvGameItem[Enum.GetValues(typeof(InvBaseItem.Slot)).Length];
 
+	/// <summary>What each slot holds, indexed by the slot's number.</summary>
 	public InvGameItem[] equippedItems { get { return mItems; } }
 
 	/// <summary>Puts the item in the slot and returns what was there; an item for another slot is returned unchanged.</summary>
@@ -32,13 +34,6 @@ public class InvEquipment : MonoBehaviour
 		return Replace(item.baseItem.slot, item) != item;
 	}
 
-	public bool Unequip(InvGameItem item)
-	{
-		if (item == null || item.baseItem == null || GetItem(item.baseItem.slot) != item) return false;
-		Replace(item.baseItem.slot, null);
-		return true;
-	}
-
 	public InvGameItem GetItem(InvBaseItem.Slot slot)
 	{
 		return (slot == InvBaseItem.Slot.None) ? null : mItems[(int)slot];
@@ -56,50 +51,49 @@ public class InvEquipment : MonoBehaviour
 	}
 }
 
-/// <summary>A storage of maxItemCount items by index.</summary>
+/// <summary>Numbered places 0 to maxItemCount - 1, each empty (null) or holding one item.</summary>
 public class UIItemStorage : MonoBehaviour
 {
-	public int maxItemCount = 8;
+	public int maxItemCount;
 
-	List<InvGameItem> mItems = new List<InvGameItem>();
+	readonly List<InvGameItem> mPlaces = new List<InvGameItem>();
 
+	/// <summary>One entry a place, empty places null.</summary>
 	public List<InvGameItem> items
 	{
-		get { while (mItems.Count < maxItemCount) mItems.Add(null); return mItems; }
+		get
+		{
+			if (mPlaces.Count < maxItemCount) mPlaces.AddRange(new InvGameItem[maxItemCount - mPlaces.Count]);
+			return mPlaces;
+		}
 	}
 
-	public InvGameItem GetItem(int slot)
-	{
-		return (slot >= 0 && slot < items.Count) ? mItems[slot] : null;
-	}
+	public InvGameItem GetItem(int slot) { return Holds(slot) ? items[slot] : null; }
 
-	/// <summary>Puts the item at the index and returns what was there; outside the storage the item is returned unchanged.</summary>
+	/// <summary>Puts the item in the place and returns what was there; outside the storage the item is returned unchanged.</summary>
 	public InvGameItem Replace(int slot, InvGameItem item)
 	{
-		if (slot < 0 || slot >= maxItemCount) return item;
+		if (!Holds(slot)) return item;
 		InvGameItem prev = items[slot];
-		mItems[slot] = item;
+		items[slot] = item;
 		return prev;
 	}
+
+	bool Holds(int slot) { return slot >= 0 && slot < maxItemCount; }
 }
 
 /// <summary>A clickable slot: a click swaps the item held on the cursor with the slot's item.</summary>
 public abstract class UIItemSlot : MonoBehaviour
 {
-	protected static InvGameItem mDraggedItem;
-
 	/// <summary>The item held on the cursor (host: set it to hold an item, read it after a click).</summary>
-	public static InvGameItem draggedItem { get { return mDraggedItem; } set { mDraggedItem = value; } }
+	public static InvGameItem draggedItem;
 
 	protected abstract InvGameItem observedItem { get; }
 
 	protected abstract InvGameItem Replace(InvGameItem item);
 
-	/// <summary>The item this slot shows.</summary>
-	public InvGameItem item { get { return observedItem; } }
-
-	public void OnClick()
+	void OnClick()
 	{
-		if (mDraggedItem != null || observedItem != null) mDraggedItem = Replace(mDraggedItem);
+		if (draggedItem != null || observedItem != null) draggedItem = Replace(draggedItem);
 	}
 }

@@ -2,37 +2,40 @@
 using System.Collections.Generic;
 using UnityEngine;
 
+/// <summary>A kind of item: where it is worn, its level range and what it shows when worn.</summary>
 [System.Serializable]
 public class InvBaseItem
 {
-	public enum Slot { None, Weapon, Shield, Body, Shoulders, Bracers, Boots, Trinket }
+	public enum Slot { None, Weapon, Shield, Body, Boots }
 
 	public int id16;
 	public string name;
-	public Slot slot = Slot.None;
-	public int minItemLevel = 1;
-	public int maxItemLevel = 50;
+	public Slot slot;
+	public int minItemLevel, maxItemLevel;
 	public GameObject attachment;
 }
 
+/// <summary>One item of a kind, with a quality grade (0 the worst, 11 the best) and a level.</summary>
 [System.Serializable]
 public class InvGameItem
 {
-	public enum Quality { Broken, Cursed, Damaged, Worn, Sturdy, Polished, Improved, Crafted, Superior, Enchanted, Epic, Legendary }
+	public enum Quality { Rusty, Chipped, Dull, Plain, Common, Solid, Fine, Keen, Choice, Rare, Heroic, Mythic }
 
-	int mID;
-	InvBaseItem mBaseItem;
+	readonly int mKindID;
+	readonly InvBaseItem mKind;
 
-	public Quality quality = Quality.Sturdy;
-	public int itemLevel = 1;
+	public Quality quality;
+	public int itemLevel;
 
-	public InvGameItem(int id, InvBaseItem bi) { mID = id; mBaseItem = bi; }
+	public InvGameItem(int id, InvBaseItem bi) { mKindID = id; mKind = bi; }
 
-	public int baseItemID { get { return mID; } }
+	/// <summary>The id the item was made with.</summary>
+	public int baseItemID { get { return mKindID; } }
 
-	public InvBaseItem baseItem { get { return mBaseItem; } }
+	public InvBaseItem baseItem { get { return mKind; } }
 
-	public string name { get { return mBaseItem == null ? null : quality.ToString() + " " + mBaseItem.name; } }
+	/// <summary>The kind's name and the grade, as "Sword, Fine".</summary>
+	public string name { get { return mKind == null ? null : mKind.name + ", " + quality; } }
 }
 
 /// <summary>A list of base items; every enabled database is listed in InvDatabase.list.</summary>
@@ -40,7 +43,6 @@ public class InvDatabase : MonoBehaviour
 {
 	static readonly List<InvDatabase> mList = new List<InvDatabase>();
 
-	public int databaseID;
 	public List<InvBaseItem> items = new List<InvBaseItem>();
 
 	public static InvDatabase[] list { get { mList.RemoveAll(d => d == null); return mList.ToArray(); } }

@@ -5,9 +5,6 @@ using UnityEngine;
 
 public class UISlider : MonoBehaviour
 {
-	/// <summary>The slider whose onChange is running, so a handler can read its value.</summary>
-	public static UISlider current;
-
 	public List<Action> onChange = new List<Action>();
 
 	float mValue = 1f;
@@ -20,19 +17,13 @@ public class UISlider : MonoBehaviour
 			float v = value < 0f ? 0f : (value > 1f ? 1f : value);
 			if (v == mValue) return;
 			mValue = v;
-			UISlider prev = current;
-			current = this;
 			foreach (Action a in onChange.ToArray()) a();
-			current = prev;
 		}
 	}
 }
 
 public class UIToggle : MonoBehaviour
 {
-	/// <summary>The toggle whose onChange is running, so a handler can read its value.</summary>
-	public static UIToggle current;
-
 	public List<Action> onChange = new List<Action>();
 
 	bool mValue;
@@ -44,10 +35,7 @@ public class UIToggle : MonoBehaviour
 		{
 			if (value == mValue) return;
 			mValue = value;
-			UIToggle prev = current;
-			current = this;
 			foreach (Action a in onChange.ToArray()) a();
-			current = prev;
 		}
 	}
 }

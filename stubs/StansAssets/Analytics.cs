@@ -1,6 +1,4 @@
-// Stand-in for Stan's Assets' Google Analytics client (SA.Analytics.Google): records the hits it is sent.
-using System.Collections.Generic;
-
+// Stand-in for Stan's Assets' Google Analytics client (SA.Analytics.Google): a hit goes nowhere.
 namespace SA.Analytics.Google
 {
 	public static class Manager
@@ -12,12 +10,6 @@ namespace SA.Analytics.Google
 
 	public class Client
 	{
-		/// <summary>Every event hit sent, as "category action label value".</summary>
-		public readonly List<string> hits = new List<string>();
-
-		public void SendEventHit(string category, string action, string label = null, int value = -1, bool interactionHit = true)
-		{
-			hits.Add(category + " " + action + " " + label + " " + value);
-		}
+		public void SendEventHit(string category, string action, string label = null, int value = -1, bool interactionHit = true) { }
 	}
 }

@@ -1,37 +1,25 @@
-// Stand-in for Stan's Assets namespaces that src only names in using directives (SA.Common.Models, SA.iOS.UIKit, SA.Android.*).
+// Stand-in for Stan's Assets namespaces that src only names in using directives (SA.Common.Models, SA.iOS.UIKit, SA.Android.*): one empty type each, so the namespace exists.
 namespace SA.Common.Models
 {
-	/// <summary>Outcome of a service request.</summary>
-	public class Result
-	{
-		public bool IsSucceeded = true;
-		public bool IsFailed { get { return !IsSucceeded; } }
-	}
+	class ModelsPlaceholder { }
 }
 
 namespace SA.iOS.UIKit
 {
-	/// <summary>Style of a native iOS alert.</summary>
-	public enum ISN_UIAlertControllerStyle { Alert, ActionSheet }
+	class UIKitPlaceholder { }
 }
 
 namespace SA.Android.Notifications
 {
-	/// <summary>Importance of an Android notification.</summary>
-	public enum AN_NotificationImportance { Low, Default, High }
+	class NotificationsPlaceholder { }
 }
 
 namespace SA.Android.Manifest
 {
-	/// <summary>An Android permission.</summary>
-	public enum AMM_ManifestPermission { INTERNET, ACCESS_NETWORK_STATE }
+	class ManifestPlaceholder { }
 }
 
 namespace SA.Android.App
 {
-	/// <summary>Android application helpers.</summary>
-	public static class AN_MainActivity
-	{
-		public static string PackageName = "";
-	}
+	class AppPlaceholder { }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Stan's Assets' Ultimate Mobile services (UM_GameServiceManager, UM_AdManager) and ImmersiveMode: they record what they are asked.
+// Stand-in for Stan's Assets' Ultimate Mobile services (UM_GameServiceManager, UM_AdManager), which record what they are asked, and ImmersiveMode, which does nothing.
 using System.Collections.Generic;
 using SA.Common.Pattern;
 
@@ -26,10 +26,8 @@ public static class UM_AdManager
 	public static void ShowInterstitialAd() { calls.Add("ShowInterstitialAd"); }
 }
 
-/// <summary>Android immersive (full-screen) mode: each call is added to calls.</summary>
+/// <summary>Android immersive (full-screen) mode: there is no screen to fill.</summary>
 public class ImmersiveMode : Singleton<ImmersiveMode>
 {
-	public static readonly List<string> calls = new List<string>();
-
-	public void EnableImmersiveMode() { calls.Add("EnableImmersiveMode"); }
+	public void EnableImmersiveMode() { }
 }

@@ -15,7 +15,5 @@ namespace SA.Common.Pattern
 				return mInstance;
 			}
 		}
-
-		public static bool HasInstance { get { return mInstance != null; } }
 	}
 }

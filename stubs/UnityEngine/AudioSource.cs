@@ -1,17 +1,11 @@
-// Stand-in for Unity's AudioSource and AudioClip (UnityEngine): play state only, timed by Engine.Step; no sound is made.
+// Stand-in for Unity's AudioSource (UnityEngine): play state only, timed by Engine.Step; no sound is made.
 namespace UnityEngine
 {
-    public class AudioClip : Object
-    {
-        public float length = 1f;
-    }
-
     public class AudioSource : Behaviour
     {
         public float volume = 1f, pitch = 1f;
-        public bool loop, mute;
-        public AudioClip clip;
-        // Seconds a non-looping sound plays when there is no clip (with a clip, clip.length).
+        public bool loop;
+        // Seconds a non-looping sound plays.
         public float length = 1f;
 
         bool playing, paused;
@@ -24,14 +18,13 @@ namespace UnityEngine
         public void PlayDelayed(float seconds) { Play(); delay = seconds; }
         public void Stop() { playing = false; paused = false; delay = 0f; played = 0f; }
         public void Pause() { if (playing) paused = true; }
-        public void UnPause() { paused = false; }
 
         internal void Tick()
         {
             if (!playing || paused) return;
             if (delay > 0f) { delay -= Time.deltaTime; return; }
             played += Time.unscaledDeltaTime;
-            if (!loop && played >= (clip != null ? clip.length : length)) Stop();
+            if (!loop && played >= length) Stop();
         }
     }
 }

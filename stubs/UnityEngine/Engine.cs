@@ -14,7 +14,6 @@ namespace UnityEngine
         public static IReadOnlyList<GameObject> Objects { get { return objects; } }
         public static readonly List<string> Log = new List<string>();
         public static readonly List<Exception> Exceptions = new List<Exception>();
-        public static bool Echo;
 
         // One frame: Start (first time), Update, physics, LateUpdate, over a snapshot of the scene.
         public static void Step(float dt)
@@ -67,17 +66,12 @@ namespace UnityEngine
             return go;
         }
 
-        internal static void Write(string line)
-        {
-            Log.Add(line);
-            if (Echo) Console.WriteLine(line);
-        }
+        internal static void Write(string line) { Log.Add(line); }
 
         internal static void Report(Exception e, MonoBehaviour mb, string method)
         {
             Exceptions.Add(e);
             Write("Exception: " + e.GetType().Name + ": " + e.Message + " (in " + mb.GetType().Name + "." + method + " on '" + mb.gameObject.name + "')");
-            if (Echo) Console.WriteLine(e.StackTrace);
         }
 
         // ---- messages ----
@@ -145,7 +139,7 @@ namespace UnityEngine
                     received = true;
                     Call(mb, m, arg);
                 }
-            if (!received) Debug.LogError("SendMessage " + name + " has no receiver!");
+            if (!received) Debug.LogError("nothing on '" + go.name + "' takes the message " + name);
         }
 
         // Brings a behaviour's messages in line with its state: Awake once the object is active, then OnEnable/OnDisable.
@@ -215,7 +209,7 @@ namespace UnityEngine
                 if (!ReferenceEquals(p, null)) p.children.Remove(go.transform);
             }
             else if (comp is Transform)
-                Debug.LogError("Can't destroy Transform component of '" + comp.name + "'. If you want to destroy the game object, please call 'Destroy' on the game object instead.");
+                Debug.LogError("a Transform goes only with its object '" + comp.name + "'");
             else if (comp != null)
             {
                 var mb = comp as MonoBehaviour;
@@ -228,16 +222,15 @@ namespace UnityEngine
         }
 
         // A GameObject (or a component's object) is deep-copied with copies of its components; other objects are copied plainly.
-        internal static Object Instantiate(Object original, Vector3? position, Quaternion? rotation)
+        internal static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            if (Object.IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
+            if (Object.IsNull(original)) throw new ArgumentException("nothing to copy");
             var comp = original as Component;
             var src = original as GameObject ?? (comp != null ? comp.gameObject : null);
             if (src == null) return original.CloneObject();
             var clone = CloneTree(src, null);
-            clone.name = src.name + "(Clone)";
-            clone.transform.localPosition = position ?? src.transform.position;
-            clone.transform.localRotation = rotation ?? src.transform.rotation;
+            clone.transform.localPosition = position;
+            clone.transform.localRotation = rotation;
             RefreshTree(clone);
             return comp != null ? clone.components[src.components.IndexOf(comp)] : (Object)clone;
         }
@@ -246,7 +239,6 @@ namespace UnityEngine
         {
             var go = new GameObject(src.name, false);
             go.tag = src.tag;
-            go.layer = src.layer;
             go.SetActiveRaw(src.activeSelf);
             foreach (var c in src.components)
             {

@@ -10,7 +10,6 @@ namespace UnityEngine
         internal bool inScene = true;   // false for prefab assets (Engine.MakePrefab)
         bool _active = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
         public GameObject(string name, params Type[] components) : this(name, true)
         {
@@ -19,7 +18,6 @@ namespace UnityEngine
         internal GameObject(string name, bool withTransform)
         {
             this.name = name;
-            tag = "Untagged";
             if (withTransform) { var t = new Transform(); t.gameObject = this; components.Add(t); transform = t; }
             Engine.objects.Add(this);
         }
@@ -27,8 +25,6 @@ namespace UnityEngine
         public Transform transform { get; internal set; }
         public GameObject gameObject { get { return this; } }
         public string tag { get; set; }
-        public int layer { get; set; }
-        public bool CompareTag(string t) { return tag == t; }
 
         public bool activeSelf { get { return _active; } }
         public bool activeInHierarchy
@@ -65,11 +61,6 @@ namespace UnityEngine
         {
             foreach (var c in components) if (c is T) return (T)(object)c;
             return default(T);
-        }
-        public Component GetComponent(Type type)
-        {
-            foreach (var c in components) if (type.IsInstanceOfType(c)) return c;
-            return null;
         }
         // By class name (the class or one of its bases), as Unity's string lookup.
         public Component GetComponent(string type)
@@ -139,11 +130,6 @@ namespace UnityEngine
             var l = new List<GameObject>();
             foreach (var go in Engine.objects) if (go.tag == tag && go.activeInHierarchy) l.Add(go);
             return l.ToArray();
-        }
-        public static GameObject FindWithTag(string tag)
-        {
-            var a = FindGameObjectsWithTag(tag);
-            return a.Length > 0 ? a[0] : null;
         }
 
         public void SendMessage(string methodName) { Engine.SendMessage(this, methodName, null, false); }

@@ -1,24 +1,15 @@
-// Stand-in for Unity's UnityEngine.UI, UnityEngine.EventSystems and UnityEngine.SceneManagement namespaces: src only imports them.
+// Stand-in for Unity's UnityEngine.UI, UnityEngine.EventSystems and UnityEngine.SceneManagement namespaces: src only imports them, so each holds one empty type.
 namespace UnityEngine.UI
 {
-    public abstract class Graphic : MonoBehaviour
-    {
-        public Color color = Color.white;
-    }
+    class UIPlaceholder { }
 }
 
 namespace UnityEngine.EventSystems
 {
-    public class EventSystem : MonoBehaviour
-    {
-        public static EventSystem current { get; set; }
-    }
+    class EventSystemsPlaceholder { }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager
-    {
-        public static int sceneCount { get { return 1; } }
-    }
+    class SceneManagementPlaceholder { }
 }

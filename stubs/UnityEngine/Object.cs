@@ -16,9 +16,6 @@ namespace UnityEngine
             set { var c = this as Component; if (c != null && !ReferenceEquals(c.gameObject, null)) c.gameObject.name = value; else _name = value ?? ""; }
         }
 
-        public int GetInstanceID() { return id; }
-        public override string ToString() { return name + " (" + GetType().FullName + ")"; }
-
         internal static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 
         // Unity's fake null: a destroyed object compares equal to null.
@@ -29,15 +26,10 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return !IsNull(o); }
 
         public static void Destroy(Object obj) { Engine.Destroy(obj); }
-        public static void DestroyImmediate(Object obj) { Engine.Destroy(obj); }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Instantiate(original, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Instantiate(original, position, rotation); }
-        public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }
 
         // A plain copy for objects that are not GameObjects or components (Material overrides it).
         internal virtual Object CloneObject()

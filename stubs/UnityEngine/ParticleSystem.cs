@@ -10,7 +10,6 @@ namespace UnityEngine
 
         public bool isPlaying { get { return playing; } }
         public void Play() { playing = true; left = duration; }
-        public void Stop() { playing = false; left = 0f; }
 
         internal void Tick()
         {

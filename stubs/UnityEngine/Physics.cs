@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         public Vector3 center, extents;
         public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
-        public Vector3 size { get { return extents * 2f; } set { extents = value * 0.5f; } }
         public Vector3 min { get { return center - extents; } }
         public Vector3 max { get { return center + extents; } }
         public bool Intersects(Bounds b)
@@ -16,12 +15,6 @@ namespace UnityEngine
             Vector3 a0 = min, a1 = max, b0 = b.min, b1 = b.max;
             return a0.x <= b1.x && a1.x >= b0.x && a0.y <= b1.y && a1.y >= b0.y && a0.z <= b1.z && a1.z >= b0.z;
         }
-        public bool Contains(Vector3 p)
-        {
-            Vector3 a0 = min, a1 = max;
-            return p.x >= a0.x && p.x <= a1.x && p.y >= a0.y && p.y <= a1.y && p.z >= a0.z && p.z <= a1.z;
-        }
-        public override string ToString() { return "Center: " + center + ", Extents: " + extents; }
     }
 
     public class Collider : Component
@@ -55,37 +48,28 @@ namespace UnityEngine
         public Vector3 velocity, angularVelocity;
         public bool isKinematic;
         public bool useGravity = true;
-        public float mass = 1f;
     }
 
     public struct ContactPoint
     {
         public Vector3 point { get; internal set; }
-        public Vector3 normal { get; internal set; }
-        public Collider thisCollider { get; internal set; }
-        public Collider otherCollider { get; internal set; }
-        public float separation { get; internal set; }
     }
 
     public class Collision
     {
         public Collider collider { get; internal set; }
         public GameObject gameObject { get; internal set; }
-        public Transform transform { get { return gameObject == null ? null : gameObject.transform; } }
-        public Rigidbody rigidbody { get; internal set; }
         public ContactPoint[] contacts { get; internal set; }
-        public Vector3 relativeVelocity { get; internal set; }
     }
 
     public static partial class Engine
     {
-        // A touching pair of body objects; side A's collider/contacts as seen by A.
+        // A touching pair of body objects, a collider of each, and their contact points.
         sealed class Touch
         {
             public GameObject a, b;
             public Collider ca, cb;
-            public Rigidbody ra, rb;
-            public List<ContactPoint> pa = new List<ContactPoint>(), pb = new List<ContactPoint>();
+            public List<ContactPoint> points = new List<ContactPoint>();
             public long Key { get { return Math.Min(a.id, b.id) * 0x100000000L + Math.Max(a.id, b.id); } }
         }
         static List<Touch> touching = new List<Touch>();
@@ -118,11 +102,11 @@ namespace UnityEngine
                     if (ReferenceEquals(bodies[i], bodies[j])) continue;
                     bool dyn = (rbs[i] != null && !rbs[i].isKinematic) || (rbs[j] != null && !rbs[j].isKinematic);
                     if (!dyn || !boxes[i].Intersects(boxes[j])) continue;
-                    var t = new Touch { a = bodies[i], b = bodies[j], ca = cols[i], cb = cols[j], ra = rbs[i], rb = rbs[j] };
+                    var t = new Touch { a = bodies[i], b = bodies[j], ca = cols[i], cb = cols[j] };
                     Touch have;
                     if (byKey.TryGetValue(t.Key, out have)) t = have; else { byKey[t.Key] = t; now.Add(t); }
-                    bool flip = !ReferenceEquals(t.a, bodies[i]);
-                    Contact(t, flip ? j : i, flip ? i : j, cols, boxes);
+                    // One contact per overlapping collider pair, at the centre of the overlap box.
+                    t.points.Add(new ContactPoint { point = (Vector3.Max(boxes[i].min, boxes[j].min) + Vector3.Min(boxes[i].max, boxes[j].max)) * 0.5f });
                 }
             var before = new Dictionary<long, Touch>();
             foreach (var t in touching) before[t.Key] = t;
@@ -141,22 +125,6 @@ namespace UnityEngine
             }
         }
 
-        // One contact per overlapping collider pair, at the centre of the overlap box; the normal points from B to A
-        // along the axis of least overlap.
-        static void Contact(Touch t, int ia, int ib, List<Collider> cols, Bounds[] boxes)
-        {
-            Bounds A = boxes[ia], B = boxes[ib];
-            Vector3 lo = Vector3.Max(A.min, B.min), hi = Vector3.Min(A.max, B.max), d = A.center - B.center, ov = hi - lo;
-            Vector3 normal;
-            if (ov.x <= ov.y && ov.x <= ov.z) normal = new Vector3(d.x >= 0 ? 1 : -1, 0, 0);
-            else if (ov.y <= ov.z) normal = new Vector3(0, d.y >= 0 ? 1 : -1, 0);
-            else normal = new Vector3(0, 0, d.z >= 0 ? 1 : -1);
-            var p = (lo + hi) * 0.5f;
-            float sep = -Math.Min(ov.x, Math.Min(ov.y, ov.z));
-            t.pa.Add(new ContactPoint { point = p, normal = normal, thisCollider = cols[ia], otherCollider = cols[ib], separation = sep });
-            t.pb.Add(new ContactPoint { point = p, normal = Vector3.zero - normal, thisCollider = cols[ib], otherCollider = cols[ia], separation = sep });
-        }
-
         // The Collision handed to one side describes the other side.
         static Collision Side(Touch t, bool forB, bool exit)
         {
@@ -164,8 +132,7 @@ namespace UnityEngine
             {
                 collider = forB ? t.ca : t.cb,
                 gameObject = forB ? t.a : t.b,
-                rigidbody = forB ? t.ra : t.rb,
-                contacts = exit ? new ContactPoint[0] : (forB ? t.pb : t.pa).ToArray(),
+                contacts = exit ? new ContactPoint[0] : t.points.ToArray(),
             };
         }
 

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Texture : Object
-    {
-        public int width, height;
-    }
+    public class Texture : Object { }
 
+    // No pixels are kept.
     public class Texture2D : Texture
     {
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height) { }
     }
 
     public class Material : Object
@@ -18,9 +16,9 @@ namespace UnityEngine
         Dictionary<string, Color> colors = new Dictionary<string, Color>();
         Dictionary<string, float> floats = new Dictionary<string, float>();
         Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
-        public int renderQueue = 2000;
+        public int renderQueue;
 
-        public Material() { name = "Material"; }
+        public Material() { }
         public Material(Material source)
         {
             name = source.name;
@@ -29,18 +27,12 @@ namespace UnityEngine
             floats = new Dictionary<string, float>(source.floats);
             textures = new Dictionary<string, Texture>(source.textures);
         }
-        internal override Object CloneObject() { return new Material(this); }
-
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
 
         public void SetColor(string n, Color value) { colors[n] = value; }
         public Color GetColor(string n) { Color c; return colors.TryGetValue(n, out c) ? c : new Color(0, 0, 0, 0); }
         public void SetFloat(string n, float value) { floats[n] = value; }
-        public float GetFloat(string n) { float f; return floats.TryGetValue(n, out f) ? f : 0f; }
         public void SetTexture(string n, Texture value) { textures[n] = value; }
         public Texture GetTexture(string n) { Texture t; return textures.TryGetValue(n, out t) ? t : null; }
-        public bool HasProperty(string n) { return colors.ContainsKey(n) || floats.ContainsKey(n) || textures.ContainsKey(n); }
     }
 
     public class Renderer : Component
@@ -55,17 +47,12 @@ namespace UnityEngine
         public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 
         public Material[] sharedMaterials { get { return (Material[])shared.Clone(); } set { shared = (Material[])(value ?? new Material[0]).Clone(); own = false; } }
-        public Material sharedMaterial
-        {
-            get { return shared.Length > 0 ? shared[0] : null; }
-            set { if (shared.Length == 0) shared = new Material[1]; shared[0] = value; own = false; }
-        }
         // Like Unity, the first read turns the materials into this renderer's own copies.
         public Material[] materials
         {
             get
             {
-                if (!own) { for (int i = 0; i < shared.Length; i++) if (shared[i] != null) shared[i] = new Material(shared[i]) { name = shared[i].name + " (Instance)" }; own = true; }
+                if (!own) { for (int i = 0; i < shared.Length; i++) if (shared[i] != null) shared[i] = new Material(shared[i]); own = true; }
                 return (Material[])shared.Clone();
             }
             set { shared = (Material[])(value ?? new Material[0]).Clone(); own = true; }
@@ -89,6 +76,5 @@ namespace UnityEngine
     public class LensFlare : Behaviour
     {
         public float brightness = 1f;
-        public Color color = Color.white;
     }
 }

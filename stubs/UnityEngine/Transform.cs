@@ -1,10 +1,10 @@
-// Stand-in for Unity's Transform (UnityEngine): parent/children and local/world position, rotation and scale composed like Unity's.
+// Stand-in for Unity's Transform and Space (UnityEngine): parent/children and local/world position, rotation and scale composed like Unity's.
 using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space { World = 0, Self = 1 }
+    public enum Space { Self }
 
     public class Transform : Component, IEnumerable
     {
@@ -17,12 +17,11 @@ namespace UnityEngine
         internal override void OnCloned() { _parent = null; children = new List<Transform>(); }
 
         public Transform parent { get { return _parent; } set { SetParent(value, true); } }
-        public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (ReferenceEquals(p, _parent)) return;
             for (var k = p; !ReferenceEquals(k, null); k = k._parent)
-                if (ReferenceEquals(k, this)) { Debug.LogError("Cannot make '" + name + "' a child of itself or of its own child."); return; }
+                if (ReferenceEquals(k, this)) { Debug.LogError("'" + name + "' can't go under itself"); return; }
             Vector3 wp = position, wsc = lossyScale; Quaternion wr = rotation;
             if (!ReferenceEquals(_parent, null)) _parent.children.Remove(this);
             _parent = p;
@@ -34,11 +33,9 @@ namespace UnityEngine
             }
             Engine.RefreshTree(gameObject);
         }
-        public Transform root { get { var t = this; while (!ReferenceEquals(t._parent, null)) t = t._parent; return t; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
-        public bool IsChildOf(Transform p) { for (var t = this; !ReferenceEquals(t, null); t = t._parent) if (ReferenceEquals(t, p)) return true; return false; }
 
         // Direct children by name ("a/b" walks down); inactive children are found too.
         public Transform Find(string n)
@@ -71,26 +68,13 @@ namespace UnityEngine
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale { get { return ReferenceEquals(_parent, null) ? ls : Vector3.Scale(_parent.lossyScale, ls); } }
 
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-
         public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
         public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
         public Vector3 InverseTransformPoint(Vector3 p) { return Div(Quaternion.Inverse(rotation) * (p - position), lossyScale); }
 
-        public void Rotate(float xAngle, float yAngle, float zAngle) { Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self); }
-        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo) { Rotate(new Vector3(xAngle, yAngle, zAngle), relativeTo); }
-        public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
-        public void Rotate(Vector3 eulers, Space relativeTo)
-        {
-            var q = Quaternion.Euler(eulers);
-            if (relativeTo == Space.Self) localRotation = lr * q;
-            else rotation = q * rotation;
-        }
-        public void Translate(Vector3 t) { Translate(t, Space.Self); }
-        public void Translate(Vector3 t, Space relativeTo) { position = position + (relativeTo == Space.Self ? TransformDirection(t) : t); }
+        // Turns about the object's own axes (Space.Self is the only space src names).
+        public void Rotate(float xAngle, float yAngle, float zAngle) { localRotation = lr * Quaternion.Euler(xAngle, yAngle, zAngle); }
+        public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo) { Rotate(xAngle, yAngle, zAngle); }
 
         static Vector3 Div(Vector3 a, Vector3 b)
         {
