@@ -29,6 +29,9 @@ public class main_sets_sc : MonoBehaviour {
 	}
 	public void TikBasarilar (){
 
+		// Opens the game services' achievements without changing the menu page.
+		UM_GameServiceManager.Instance.ShowAchievementsUI();
+
 	}
 	public void TikSkorlar (){
 

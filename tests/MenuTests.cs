@@ -28,12 +28,13 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void LeaderboardsReachTheGameServiceAndRateAndMoreGamesOpenTheirLinks()
+	public void LeaderboardsAndAchievementsReachTheGameServiceAndRateAndMoreGamesOpenTheirLinks()
 	{
 		Start();
 		int calls = UM_GameServiceManager.calls.Count;
 		Click("main_scores");
-		Assert.Equal("ShowLeaderBoardsUI", Assert.Single(UM_GameServiceManager.calls.GetRange(calls, UM_GameServiceManager.calls.Count - calls)));
+		Click("main_achievements");
+		Assert.Equal(new[] { "ShowLeaderBoardsUI", "ShowAchievementsUI" }, UM_GameServiceManager.calls.GetRange(calls, UM_GameServiceManager.calls.Count - calls));
 		Assert.True(Active("Panel_main"));
 		Click("main_rate");
 		Click("main_games");

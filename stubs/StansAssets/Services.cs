@@ -9,6 +9,8 @@ public class UM_GameServiceManager : Singleton<UM_GameServiceManager>
 
 	public void ShowLeaderBoardsUI() { calls.Add("ShowLeaderBoardsUI"); }
 
+	public void ShowAchievementsUI() { calls.Add("ShowAchievementsUI"); }
+
 	public void ShowLeaderBoardUI(string leaderboardId) { calls.Add("ShowLeaderBoardUI " + leaderboardId); }
 
 	public void SubmitScore(string leaderboardId, long score, long context) { calls.Add("SubmitScore " + leaderboardId + " " + score + " " + context); }
