@@ -31,8 +31,8 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Instantiate(original, position, rotation); }
 
-        // A plain copy for objects that are not GameObjects or components (Material overrides it).
-        internal virtual Object CloneObject()
+        // A plain copy: the base of a component's copy, and the copy of any other non-GameObject.
+        internal Object CloneObject()
         {
             var o = (Object)MemberwiseClone();
             o.id = ++nextId;

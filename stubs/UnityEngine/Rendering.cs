@@ -14,7 +14,6 @@ namespace UnityEngine
     public class Material : Object
     {
         Dictionary<string, Color> colors = new Dictionary<string, Color>();
-        Dictionary<string, float> floats = new Dictionary<string, float>();
         Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
         public int renderQueue;
 
@@ -24,13 +23,13 @@ namespace UnityEngine
             name = source.name;
             renderQueue = source.renderQueue;
             colors = new Dictionary<string, Color>(source.colors);
-            floats = new Dictionary<string, float>(source.floats);
             textures = new Dictionary<string, Texture>(source.textures);
         }
 
         public void SetColor(string n, Color value) { colors[n] = value; }
         public Color GetColor(string n) { Color c; return colors.TryGetValue(n, out c) ? c : new Color(0, 0, 0, 0); }
-        public void SetFloat(string n, float value) { floats[n] = value; }
+        // Nothing reads a float back, so none is kept.
+        public void SetFloat(string n, float value) { }
         public void SetTexture(string n, Texture value) { textures[n] = value; }
         public Texture GetTexture(string n) { Texture t; return textures.TryGetValue(n, out t) ? t : null; }
     }
