@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the chosen car model when it is car 13: holds it at its slot, tilts it with steering,
-/// throttle and brake, and reports close passes of slower traffic to Ana.Makas.
+/// throttle and brake, and reports close passes of slower traffic to Ana.Makas. car10_sc..car12_sc
+/// drive cars 10 to 12 the same way, under their own number.
 /// </summary>
 public class car13_sc : MonoBehaviour
 {
@@ -23,6 +24,12 @@ public class car13_sc : MonoBehaviour
 
     Collider[] cl;
 
+    /// <summary>The car number this script drives.</summary>
+    protected virtual int car_no { get { return 13; } }
+
+    /// <summary>Hands this car to Ana under its number.</summary>
+    protected virtual void Kayit() { Ana.car13 = this.gameObject; }
+
 	// Use this for initialization
     void Start()
     {
@@ -35,7 +42,7 @@ public class car13_sc : MonoBehaviour
         // Point used for pass checks, sitting CAR_OFS_Z behind the car's origin along the road.
         nokta_z = transform.position.z + CAR_OFS_Z;
 
-        Ana.car13 = this.gameObject;
+        Kayit();
 
         // Exp and Imp use only the first two colliders, so the model needs at least two in its
         // children.
@@ -46,7 +53,7 @@ public class car13_sc : MonoBehaviour
     void Update()
     {
         // Every car script runs each frame; only the selected car's script moves anything.
-        if (Ana.car_selected_i != 13)
+        if (Ana.car_selected_i != car_no)
         {
             return;
         }

@@ -2,6 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Shows this body only for car 8, paints it in the garage and lights the brake lamp while driving.
+/// car10_body_sc..car13_body_sc do the same for cars 10 to 13, whose bodies use the same slots.
 /// </summary>
 public class car8_body_sc : MonoBehaviour
 {
@@ -17,6 +18,12 @@ public class car8_body_sc : MonoBehaviour
     private const int firenlamba = 3;
     private float a;
 
+    /// <summary>The car number this body belongs to.</summary>
+    protected virtual int car_no { get { return 8; } }
+
+    /// <summary>Hands this body to Ana under its number.</summary>
+    protected virtual void Kayit() { Ana.carbody8 = gameObject; }
+
     void Start()
     {
         rende = gameObject.GetComponent<Renderer>();
@@ -25,15 +32,15 @@ public class car8_body_sc : MonoBehaviour
         // Renderer.materials gives per-object instances, so colour changes here do not reach other
         // cars sharing a material.
         mats = rende.materials;
-        Ana.carbody8 = gameObject;
+        Kayit();
     }
 
     void Update()
     {
-        if(Ana.car_selected_i!=8)
+        if(Ana.car_selected_i!=car_no)
         {
             // Hiding only the renderer keeps this script running so it can show the body again
-            // when car 8 is selected.
+            // when its car is selected.
             meshrende.enabled = false;
             return;
         }
