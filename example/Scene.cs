@@ -122,7 +122,7 @@ public static class Scene
 			body.AddComponent(bodySc[i]);
 			Box(Go("tampon", car), new Vector3(0, 0.4f, 2.1f), new Vector3(1.9f, 0.5f, 0.3f));
 			if (lastikSc[i] != null) Go("lastik", car, typeof(MeshRenderer), lastikSc[i]);
-			if (i == 2) Go("mesh3", car, typeof(MeshRenderer), typeof(car3_mesh_sc));
+			if (i == 3) Go("mesh3", car, typeof(MeshRenderer), typeof(car3_mesh_sc));
 			string[] tekerNames = { "teker_on_l", "teker_on_r", "teker_ar_l", "teker_ar_r" };
 			for (int k = 0; k < 4; k++)
 			{

@@ -587,6 +587,7 @@ public static partial class Ana
                 SA.Analytics.Google.Manager.Client.SendEventHit("rwv", "skip", (bonus_total + rew_showed_c).ToString(), -1, false);
                 Ana.bonus_total += 50000;
                 Ana.gold_set += 50000;
+                Ana.SaveSet();
                 break;
             case ShowResult.Failed:
                 SA.Analytics.Google.Manager.Client.SendEventHit("rwv", "fail", rew_showed_c.ToString(), -1, false);
@@ -611,6 +612,7 @@ public static partial class Ana
                 SA.Analytics.Google.Manager.Client.SendEventHit("rwk", "skip", (bonus_total + rew_showed_c).ToString(), -1, false);
                 Ana.bonus_total += 50000;
                 Ana.gold_set += 50000;
+                Ana.SaveSet();
                 break;
             case ShowResult.Failed:
                 SA.Analytics.Google.Manager.Client.SendEventHit("rwk", "fail", rew_showed_c.ToString(), -1, false);

@@ -334,7 +334,7 @@ public static partial class Ana
 
 
 		// Pick four consecutive indices, wrapping from 11 back to 0.
-		int aa = UnityEngine.Random.Range(0,11);
+		int aa = UnityEngine.Random.Range(0,12);
 		
 		mygames[0] = aa;
 		
@@ -502,7 +502,7 @@ public static partial class Ana
 			if (oyun_puan < 200000)
 				SA.Analytics.Google.Manager.Client.SendEventHit("go_p"+rmode_m,oyna_c.ToString(),"200k",-1,false);
 			else
-				SA.Analytics.Google.Manager.Client.SendEventHit("go_p",oyna_c.ToString(),"300k",-1,false);
+				SA.Analytics.Google.Manager.Client.SendEventHit("go_p"+rmode_m,oyna_c.ToString(),"300k",-1,false);
 			// High scores also report both stored bests for comparison.
 			if (oyun_puan > 50000)
 			{
@@ -750,22 +750,22 @@ public static partial class Ana
 			if (num2 == 1f || num2 == 10f || num2 == 21f)
 				b = true;
 		}
-		else if (num1 == 2f || num1 == 21f || num1 == 32f)
+		if (num1 == 2f || num1 == 21f || num1 == 32f)
 		{
 			if (num2 == 2f || num2 == 21f || num2 == 32f)
 				b = true;
 		}
-		else if (num1 == 3f || num1 == 32f || num1 == 43f)
+		if (num1 == 3f || num1 == 32f || num1 == 43f)
 		{
 			if (num2 == 3f || num2 == 32f || num2 == 43f)
 				b = true;
 		}
-		else if (num1 == 4f || num1 == 43f || num1 == 54f)
+		if (num1 == 4f || num1 == 43f || num1 == 54f)
 		{
 			if (num2 == 4f || num2 == 43f || num2 == 54f)
 				b = true;
 		}
-		else if (num1 == 5f || num1 == 50f || num1 == 54f)
+		if (num1 == 5f || num1 == 50f || num1 == 54f)
 		{
 			if (num2 == 5f || num2 == 50f || num2 == 54f)
 				b = true;

@@ -891,13 +891,13 @@ public static partial class Ana
         l_Tai.Add("แซง - ระยะทางลูกที่สอง:");
         l_Tai.Add("แซง - ระยะทางลูกที่หนึ่ง:");
         l_Tai.Add("เป้าหมายข้ามคะแนน:");
-        l_Tai.Add("ข้ามประตูประตู:");
         // This label starts with a leading space, unlike the other labels in the list, so it is
         // displayed with that space.
         l_Tai.Add(" 'ระหว่างสองรถ' ประตู:");
         l_Tai.Add("แบ่งโยนยิงเป้าหมาย:");
         l_Tai.Add("บันไดสองประตู:");
         l_Tai.Add("บันไดสามประตู:");
+        l_Tai.Add("บันไดสี่ประตู:");
         l_Tai.Add("คำสั่งผสม สูงสุด:");
         l_Tai.Add("ซาก:");
         l_Tai.Add("เก็บ");

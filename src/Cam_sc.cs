@@ -502,12 +502,12 @@ public class cam_sc : MonoBehaviour {
             posz0 = posz1;
 
 
-            hx = Ana.aaaa.transform.position.x;
+            hx = Ana.aaaa.transform.position.x - 1.5f;
 
 
-            // The 1.5 shift is applied to the camera's current x every frame, so the blend target
-            // is offset from the car rather than the camera easing exactly onto it.
-            posx = transform.position.x - 1.5f;
+            // The 1.5 shift is applied to the car's x, so the blend target is offset from the car
+            // and the camera eases exactly onto that point.
+            posx = transform.position.x;
             float dx = hx - posx;
 
             ix = posx + dx * 0.2f * Time.deltaTime * 30;

@@ -696,10 +696,10 @@ public class aaaa : MonoBehaviour {
 		// Keys 1 and 0 set the shared speed to 40 or 200 and skip throttle and brake handling for
 		// that frame.
 		if(Input.GetKey("1")) {
-				Ana.v_kmh=40f;
+				v_kmh=40f; v_ms=v_kmh/3.6f;
 		} else { 
 			if(Input.GetKey("0")) {
-				Ana.v_kmh=200f;
+				v_kmh=200f; v_ms=v_kmh/3.6f;
 			} else {
 		
 				bool otogaz_b = Ana.otogaz_b;
@@ -752,7 +752,7 @@ public class aaaa : MonoBehaviour {
 		if(!Ana.hitb3.isPlaying) { Ana.hitb3.Play(); }
 		
 		if(!Ana.carpma_ses.isPlaying) { Ana.carpma_ses.Play(); }
-		if(!Ana.neg_ses.isPlaying) { Ana.neg_ses.PlayDelayed(5000f); }
+		if(!Ana.neg_ses.isPlaying) { Ana.neg_ses.PlayDelayed(5f); }
 
 
 		Debug.Log (co.gameObject.name);

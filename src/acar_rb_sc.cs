@@ -494,7 +494,7 @@ public class acar_rb_sc : MonoBehaviour
             }
             else
             {
-                transform.Rotate(0, Time.deltaTime * (0.2f) * Ana.Aci180(transform.rotation.eulerAngles.y), 0, Space.Self);
+                transform.Rotate(0, Time.deltaTime * (-0.2f) * Ana.Aci180(transform.rotation.eulerAngles.y), 0, Space.Self);
             }
         }
     }//PerRotDuzelt

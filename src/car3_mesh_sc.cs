@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows this mesh only while car index 2 is selected, the same test as the car 2 body.
+/// Shows this mesh only while car index 3 is selected, the same test as the car 3 body.
 /// </summary>
 public class car3_mesh_sc : MonoBehaviour 
 {
@@ -23,7 +23,7 @@ public class car3_mesh_sc : MonoBehaviour
 		
 	void Update () 
 	{
-		if(Ana.car_selected_i != 2)
+		if(Ana.car_selected_i != 3)
 		{
 			meshrende.enabled = false;
 			return;

@@ -10,6 +10,6 @@ public class teker_sc : MonoBehaviour {
 	void Update () {
         // Spins 360 degrees per second around x, scaled by deltaTime so it stops when time scale
         // is 0.
-        transform.localRotation = Quaternion.Euler(transform.localRotation.eulerAngles.x + Time.deltaTime * 360, transform.localRotation.eulerAngles.y, transform.localRotation.eulerAngles.z);
+        transform.Rotate(Time.deltaTime * 360, 0, 0);
     }
 }

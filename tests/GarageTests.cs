@@ -44,6 +44,23 @@ public class GarageTests : GameTest
 	}
 
 	[Fact]
+	public void TheShowroomShowsTheChosenCarsOwnMeshAndSpinsItsWheel()
+	{
+		Start();
+		Click("main_garage");
+		MeshRenderer mesh = Scene.Get("car3").transform.Find("mesh3").GetComponent<MeshRenderer>();
+		Assert.True(mesh.enabled);
+		Transform teker = Scene.Get("garage_teker").transform;
+		Vector3 up = teker.localRotation * Vector3.up;
+		Host.Frames(0.5f);
+		// Half a turn at 360 degrees a second turns the wheel's up side down.
+		Vector3 down = teker.localRotation * Vector3.up;
+		Assert.True(up.y * down.y + up.z * down.z < -0.9f, up + " " + down);
+		Click("sonraki");
+		Assert.False(mesh.enabled);
+	}
+
+	[Fact]
 	public void SpeedStepsCostTheShownDoublingPriceAreRefusedWithoutGoldAndHideAtTheMaximum()
 	{
 		Start();

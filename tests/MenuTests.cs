@@ -111,5 +111,8 @@ public class MenuTests : GameTest
 		Click("main_stats");
 		Assert.Equal("12", Text("stat1"));
 		Assert.Equal("1:02:05", Text("stat2"));
+		// In Thai, the caption at 30 names the goal that the race's between-two banner names.
+		Click("stats_close"); Click("main_sets"); Click("dil6"); Click("sets_close"); Click("main_stats");
+		Assert.Contains(Ana.dil_l[6][122].Split(' ')[0], Text("statname9"));
 	}
 }

@@ -149,6 +149,20 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
+	public void ACarBetweenTwoLanesIsInBothAndTrafficTurnsBackStraight()
+	{
+		Race(1);
+		// x 5.25 straddles lanes 1 and 2 (x 3.5), whichever position is asked first.
+		Assert.True(Ana.SeritKesisim(5.25f, 3.5f));
+		Assert.True(Ana.SeritKesisim(3.5f, 5.25f));
+		Clear();
+		Put(3, 0f, 150f, 100f);
+		Ana.acars[3].go.transform.rotation = Quaternion.Euler(0, -3, 0);
+		Host.Frames(1f);
+		Assert.InRange(Ana.Aci180(Ana.acars[3].go.transform.rotation.eulerAngles.y), -2.9f, -1f);
+	}
+
+	[Fact]
 	public void TheLadderPaysWhatItsLabelShowsForSameSideOvertakesTwoToFiveApart()
 	{
 		Start();
