@@ -104,7 +104,7 @@ public static class Scene
 	{
 		GameObject aaaa = Go("aaaa");
 		aaaa.transform.position = new Vector3(0, 64, -980);
-		// Order read by Ana.2.cs: firen, gaz2, carpma, neg, surtme, gaz1, ivme2, kayma, gol0, music, wind, eng, tap, tapneg.
+		// Order read by Ana.AnaOnEnable: firen, gaz2, carpma, neg, surtme, gaz1, ivme2, kayma, gol0, music, wind, eng, tap, tapneg.
 		bool[] loops = { true, true, false, false, false, false, false, true, false, true, true, true, false, false };
 		foreach (bool loop in loops) Add<AudioSource>(aaaa).loop = loop;
 		Add<Rigidbody>(aaaa).useGravity = false;
