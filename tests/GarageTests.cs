@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 4: the garage.
+// The garage.
 public class GarageTests : GameTest
 {
 	static Material Body(int car) { return Scene.Get("car" + car).transform.Find("body").GetComponent<Renderer>().materials[0]; }

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 12: NGUI's inventory example components, in the scene's inventory corner.
+// NGUI's inventory example components, in the scene's inventory corner.
 public class InventoryTests : GameTest
 {
 	static InvEquipment Equipment() { return Scene.Get("inv_player").GetComponent<InvEquipment>(); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 2, 3 and 11: the main menu pages, the settings page and the stats page.
+// The main menu pages, the settings page and the stats page.
 public class MenuTests : GameTest
 {
 	static string Text(string name) { return Scene.Get(name).GetComponent<UILabel>().text; }

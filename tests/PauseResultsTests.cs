@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Jobs 8, 9, 10: pause, results, the deferred save.
+// Pause, results, the deferred save.
 public class PauseResultsTests : GameTest
 {
 	// Main menu to a one-minute round in the first environment, past the countdown.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 10: progress kept in the save files and read back.
+// Progress kept in the save files and read back.
 public class ProgressTests : GameTest
 {
 

@@ -2,7 +2,7 @@ using System.Globalization;
 using UnityEngine;
 using Xunit;
 
-// Jobs 5-7: a race picked on the mode and environment pages, driven with the keys, scored, wrecked, timed out or finished.
+// A race picked on the mode and environment pages, driven with the keys, scored, wrecked, timed out or finished.
 public class RaceTests : GameTest
 {
 	// Main menu, mode, first environment, then the countdown (1 s ready, 0.5 s start) to live play.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Job 1: the start.
+// The start.
 public class StartTests : GameTest
 {
 	[Fact]
