@@ -648,11 +648,11 @@ public static partial class Ana
 		Vector3 result = Vector3.zero;
 		// The int Range excludes 5, so the lane index is 0 to 4. With the offset of -7, lane 2 is
 		// the centre at 0.
-		result.x = (float)UnityEngine.Random.Range(0, 5);
+		result.x = UnityEngine.Random.Range(0, 5);
 		result.x *= 3.5f;
 		result.x -= 7f;
 		// The slot index is 0 to 29, so the largest z is 29 × 40 − 900 = 260.
-		result.z = (float)UnityEngine.Random.Range(0, 30);
+		result.z = UnityEngine.Random.Range(0, 30);
 		result.z *= 40f;
 		result.z -= 900f;
 		result.y = Ana.YTABAN + 0.2f;

@@ -26,7 +26,7 @@ public static partial class Ana
             else return;
         }
         else zmax += Time.deltaTime * 25.0f;
-        int h1 = (int)Mathf.Round(Random.Range(0, 40));
+        int h1 = Random.Range(0, 40);
         // Needs at least one slot in acars with imp_b false. On reaching 39 the scan wraps to the
         // start and keeps going until it finds one, so with all 40 active it never returns.
         for (int j = h1; j < 40; j++)
@@ -36,7 +36,7 @@ public static partial class Ana
                 break;
             }
             else if (j == 39) j = 0;
-        int h2 = (int)Mathf.Round(Random.Range(0, 40));
+        int h2 = Random.Range(0, 40);
         while (true)
         {
             // The second slot must be free and differ from h1, so two free slots are needed in
@@ -55,13 +55,13 @@ public static partial class Ana
         int p = yer_i + 1;
         // Lane x by yer_i: 0 → 7.0, 1 → 3.5, 2 → 0, 3 → -3.5, 4 → -7.0.
         float x = -p * 3.5f + 10.5f;
-        yer_j = (int)Mathf.Round(Random.Range(0, 5));
+        yer_j = Random.Range(0, 5);
         if (yer_j > 4) yer_j = 0;
         // yer_j picks one of five depth slots. It is bumped at most twice, wrapping 4 to 0, to
         // move it off the two slots the previous lane used, so neighbouring lanes do not line up.
         if (yer_j == yer_z_j || yer_j == yer_z_jj) { yer_j++; if (yer_j > 4) yer_j = 0; if (yer_j == yer_z_j || yer_j == yer_z_jj) { yer_j++; if (yer_j > 4) yer_j = 0; } }
         int yer_v2;
-        yer_v2 = (int)Mathf.Round(Random.Range(0, 5));
+        yer_v2 = Random.Range(0, 5);
         // The second car's slot is first moved off yer_j, then off the previous lane's slots.
         // Those later bumps can land back on yer_j, which is why the second placement below is
         // conditional.
@@ -124,11 +124,11 @@ public static partial class Ana
             else return;
         }
         else zmax += Time.deltaTime * 25.0f;
-        int h1 = (int)Mathf.Round(Random.Range(0, 40));
+        int h1 = Random.Range(0, 40);
         for (int j = h1; j < 40; j++) if (!acars[j].imp_b) { h1 = j; break; } else if (j == 39) j = 0;
         int p = yer_i + 1;
         float x = -p * 3.5f + 10.5f;
-        yer_j = (int)Mathf.Round(Random.Range(0, 5));
+        yer_j = Random.Range(0, 5);
         if (yer_j > 4) yer_j = 0; if (yer_j == yer_z_j) { yer_j++; if (yer_j > 4) yer_j = 0; }
         yer_z_j = yer_j;
         yer_r = yer_dist * (yer_j + 1);
