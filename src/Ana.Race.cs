@@ -305,8 +305,7 @@ public static partial class Ana
 		
 		stats[0] = set_derece;
 		stats[1] += 1;
-		float d =  aaaa.transform.position.z+ 980;
-		stats[3] += (int)d;
+		stats[3] += (int)(aaaa.transform.position.z+ 980);
 		
 		if (b < 100 && set_derece >= 100)
 		{

@@ -186,8 +186,7 @@ public static partial class Ana
 			Ana.acars[i].imp_b = false;
 			// Each scene object must be named "acar0" to "acar39". GameObject.Find returns null
 			// for a missing or inactive one, and the next line then throws.
-			GameObject gameObject = GameObject.Find("acar" + i.ToString());
-			Ana.acars[i].go = gameObject;
+			Ana.acars[i].go = GameObject.Find("acar" + i.ToString());
 			// Each car is parked at 123456 on x and z, far outside the road, while its height is
 			// kept. A car starts unseen until traffic code places it.
 			Ana.acars[i].go.transform.position = new Vector3(123456f, Ana.acars[i].go.transform.position.y, 123456f);
