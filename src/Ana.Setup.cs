@@ -22,29 +22,29 @@ public static partial class Ana
 		// Random.Range with int arguments excludes the upper bound, so the first pick is 0 to 10.
 		// The wrap test below uses 11 as its ceiling, so the four values run over 0 to 11. For
 		// example, a start of 10 gives 10, 11, 0, 1.
-		int num = UnityEngine.Random.Range(0, 11);
-		Ana.mygames[0] = num;
-		num++;
+		int mygame_i = UnityEngine.Random.Range(0, 11);
+		Ana.mygames[0] = mygame_i;
+		mygame_i++;
 		// The wrap fires only when the value goes above 11, so 11 itself is a valid entry and the
 		// next step after it is 0. The four entries are always distinct, consecutive values modulo
 		// 12.
-		if (num > 11)
+		if (mygame_i > 11)
 		{
-			num = 0;
+			mygame_i = 0;
 		}
-		Ana.mygames[1] = num;
-		num++;
-		if (num > 11)
+		Ana.mygames[1] = mygame_i;
+		mygame_i++;
+		if (mygame_i > 11)
 		{
-			num = 0;
+			mygame_i = 0;
 		}
-		Ana.mygames[2] = num;
-		num++;
-		if (num > 11)
+		Ana.mygames[2] = mygame_i;
+		mygame_i++;
+		if (mygame_i > 11)
 		{
-			num = 0;
+			mygame_i = 0;
 		}
-		Ana.mygames[3] = num;
+		Ana.mygames[3] = mygame_i;
 		Ana.golbildirim = new bool[4];
 		Ana.karne_sayaclar = new int[8];
 		Ana.mn_m = 0;
@@ -562,21 +562,21 @@ public static partial class Ana
 		// Reordering or removing a component on that object swaps the sounds. If fewer than 14
 		// sources are present, an IndexOutOfRangeException is thrown here and the rest of setup
 		// does not run.
-		AudioSource[] components = Ana.aaaa.gameObject.GetComponents<AudioSource>();
-		Ana.firen_ses = components[0];
-		Ana.gaz2_ses = components[1];
-		Ana.carpma_ses = components[2];
-		Ana.neg_ses = components[3];
-		Ana.surtme_ses = components[4];
-		Ana.gaz1_ses = components[5];
-		Ana.ivme2_ses = components[6];
-		Ana.kayma_ses = components[7];
-		Ana.gol0_ses = components[8];
-		Ana.music_ses = components[9];
-		Ana.wind_ses = components[10];
-		Ana.eng_ses = components[11];
-		Ana.ses_tap = components[12];
-		Ana.ses_tapneg = components[13];
+		AudioSource[] sesler = Ana.aaaa.gameObject.GetComponents<AudioSource>();
+		Ana.firen_ses = sesler[0];
+		Ana.gaz2_ses = sesler[1];
+		Ana.carpma_ses = sesler[2];
+		Ana.neg_ses = sesler[3];
+		Ana.surtme_ses = sesler[4];
+		Ana.gaz1_ses = sesler[5];
+		Ana.ivme2_ses = sesler[6];
+		Ana.kayma_ses = sesler[7];
+		Ana.gol0_ses = sesler[8];
+		Ana.music_ses = sesler[9];
+		Ana.wind_ses = sesler[10];
+		Ana.eng_ses = sesler[11];
+		Ana.ses_tap = sesler[12];
+		Ana.ses_tapneg = sesler[13];
 		// Music and menu state are started last, after every AudioSource and panel field has been
 		// assigned.
 		Ana.SesMusic();
@@ -595,17 +595,17 @@ public static partial class Ana
 	/// </summary>
 	public static float Aci180(float a)
 	{
-		float num = a % 360f;
+		float aci = a % 360f;
 		// An exact 180 is left as 180 and is not turned into -180.
-		if (num > 180f)
+		if (aci > 180f)
 		{
-			num = -360f + num;
+			aci = -360f + aci;
 		}
-		if (num < -180f)
+		if (aci < -180f)
 		{
-			num = 360f + num;
+			aci = 360f + aci;
 		}
-		return num;
+		return aci;
 	}
 
 	/// <summary>
