@@ -60,30 +60,30 @@ public static partial class Ana
         // yer_j picks one of five depth slots. It is bumped at most twice, wrapping 4 to 0, to
         // move it off the two slots the previous lane used, so neighbouring lanes do not line up.
         if (yer_j == yer_z_j || yer_j == yer_z_jj) { yer_j++; if (yer_j > 4) yer_j = 0; if (yer_j == yer_z_j || yer_j == yer_z_jj) { yer_j++; if (yer_j > 4) yer_j = 0; } }
-        int yer_v2;
-        yer_v2 = Random.Range(0, 5);
+        int yer_jj;
+        yer_jj = Random.Range(0, 5);
         // The second car's slot is first moved off yer_j, then off the previous lane's slots.
         // Those later bumps can land back on yer_j, which is why the second placement below is
         // conditional.
-        if (yer_v2 == yer_j) { yer_v2++; if (yer_v2 > 4) yer_v2 = 0; }
-        if (yer_v2 == yer_z_jj || yer_v2 == yer_z_j) { yer_v2++; if (yer_v2 > 4) yer_v2 = 0; if (yer_v2 == yer_z_jj || yer_v2 == yer_z_j) { yer_v2++; if (yer_v2 > 4) yer_v2 = 0; } }
+        if (yer_jj == yer_j) { yer_jj++; if (yer_jj > 4) yer_jj = 0; }
+        if (yer_jj == yer_z_jj || yer_jj == yer_z_j) { yer_jj++; if (yer_jj > 4) yer_jj = 0; if (yer_jj == yer_z_jj || yer_jj == yer_z_j) { yer_jj++; if (yer_jj > 4) yer_jj = 0; } }
         yer_z_j = yer_j;
-        yer_z_jj = yer_v2;
+        yer_z_jj = yer_jj;
         // Depth is yer_dist × (slot + 1) beyond zmax. For example, slot 2 puts the car 3 ×
         // yer_dist ahead of zmax.
         yer_r = yer_dist * (yer_j + 1);
         float z = yer_r + zmax;
-        yer_r = yer_dist * (yer_v2 + 1);
+        yer_r = yer_dist * (yer_jj + 1);
         float zz = yer_r + zmax;
-        float zzz = 0.0f;
+        float sapma_x = 0.0f;
         // Only the three inner lanes get sideways jitter; the outer lanes stay on their exact x.
-        if (yer_i == 1 || yer_i == 2 || yer_i == 3) zzz = Random.Range(-0.2f, 0.2f);
-        float yyy = Random.Range(-2.5f, 2.5f);
+        if (yer_i == 1 || yer_i == 2 || yer_i == 3) sapma_x = Random.Range(-0.2f, 0.2f);
+        float sapma_z = Random.Range(-2.5f, 2.5f);
         // Both cars get the same ±2.5 shift, so the gap between them stays a whole multiple of
         // yer_dist.
-        z += yyy; zz += yyy;
+        z += sapma_z; zz += sapma_z;
         Vector3 yer_pos;
-        yer_pos.x = x + zzz;
+        yer_pos.x = x + sapma_x;
         yer_pos.z = z;
         yer_pos.y = YTABAN + 0.016f;
         yer_vv = yer_v;
@@ -100,7 +100,7 @@ public static partial class Ana
         acar_active_c++;
         // Equal slots would put both cars on the same spot, so the second car is placed only when
         // they differ. acar_active_c therefore grows by one or two per call.
-        if (yer_v2 != yer_j)
+        if (yer_jj != yer_j)
         {
             yer_pos.z = zz;
             acars[h2].go.transform.position = yer_pos;
@@ -133,10 +133,10 @@ public static partial class Ana
         yer_z_j = yer_j;
         yer_r = yer_dist * (yer_j + 1);
         float z = yer_r + zmax;
-        float zzz = 0.0f;
-        if (yer_i == 1 || yer_i == 2 || yer_i == 3) zzz = Random.Range(-0.2f, 0.2f);
+        float sapma_x = 0.0f;
+        if (yer_i == 1 || yer_i == 2 || yer_i == 3) sapma_x = Random.Range(-0.2f, 0.2f);
         Vector3 yer_pos;
-        yer_pos.x = x + zzz;
+        yer_pos.x = x + sapma_x;
         yer_pos.z = z;
         yer_pos.y = YTABAN + 0.016f;
         yer_vv = yer_v;
@@ -250,11 +250,11 @@ public static partial class Ana
         Ana.terr3.transform.position = new UnityEngine.Vector3(-1000, 123456, -3000);
         Ana.terr_hangi_m = 0; Ana.terr_state_m = 0; terr_b = false;
         //ACARLARI ILK KONUMLANDIRMA
-        float h = 70.0f;   if (rmode_m == 6) h = 70.0f;
-        else {     h = Ana.l_scar[Ana.car_selected_i].speed * 325.0f;      h = 50.0f + h * 0.1f;    }
-        h += Random.Range(-10.0f, 10.0f);
-        if (h < 60) h = 60;
-        Ana.yer_v = h;
+        float hiz = 70.0f;   if (rmode_m == 6) hiz = 70.0f;
+        else {     hiz = Ana.l_scar[Ana.car_selected_i].speed * 325.0f;      hiz = 50.0f + hiz * 0.1f;    }
+        hiz += Random.Range(-10.0f, 10.0f);
+        if (hiz < 60) hiz = 60;
+        Ana.yer_v = hiz;
         Ana.acar_active_c = 0;
         // With yer_b false, zmax is not pushed past the camera cut, so the starting traffic fills
         // the road just ahead. Mode 3 stops at exactly 10 cars. Other modes stop at 16 or more,
@@ -286,9 +286,9 @@ public static partial class Ana
                 Color c0 = new Color(0.56f, 0.87f, 0.65f, 0.24f);
                 // Setting the tint through .material gives each renderer its own material copy, so
                 // the shared asset is not changed.
-                GameObject[] gao0 = GameObject.FindGameObjectsWithTag("orman");
-                for (int i = 0; i < gao0.Length; i++)
-                    gao0[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c0);
+                GameObject[] orman0 = GameObject.FindGameObjectsWithTag("orman");
+                for (int i = 0; i < orman0.Length; i++)
+                    orman0[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c0);
                 break;
             case 0:     Ana.asf0.SendMessage("Imp");  Ana.asf1.SendMessage("Exp");     Ana.asf0b.SendMessage("Imp"); Ana.asf1b.SendMessage("Exp");
                         for (int i = 0; i < shgu.Length; i++) shgu[i].SendMessage("Exp");      for (int i = 0; i < shsa.Length; i++) shsa[i].SendMessage("Imp");      for (int i = 0; i < shgb.Length; i++) shgb[i].SendMessage("Exp");
@@ -303,9 +303,9 @@ public static partial class Ana
                 Ana.cevre_trop_fore = 1; golge_m = 1;
                sun1.SetActive(true); sun2.SetActive(false); gokk.SetActive(false);
                 Color c1 = new Color(0.27f, 0.50f, 0.31f, 0.24f);
-                GameObject[] gao1 = GameObject.FindGameObjectsWithTag("orman");
-                for (int i = 0; i < gao1.Length; i++)
-                    gao1[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c1);
+                GameObject[] orman1 = GameObject.FindGameObjectsWithTag("orman");
+                for (int i = 0; i < orman1.Length; i++)
+                    orman1[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c1);
                 break;
             case 2:     Ana.asf1.SendMessage("Imp");  Ana.asf0.SendMessage("Exp");     Ana.asf1b.SendMessage("Imp"); Ana.asf0b.SendMessage("Exp");
                         for (int i = 0; i < shgu.Length; i++) shgu[i].SendMessage("Exp");      for (int i = 0; i < shsa.Length; i++) shsa[i].SendMessage("Exp");      for (int i = 0; i < shgb.Length; i++) shgb[i].SendMessage("Exp");
@@ -323,9 +323,9 @@ public static partial class Ana
                         gokk.transform.localScale = new Vector3(2.0f, 2.0f, 0.5f);
                         gokk.transform.localEulerAngles = new Vector3(0, 0, 0);
                 Color c2 = new Color(0.50f, 0.56f, 0.52f, 0.24f);
-                GameObject[] gao2 = GameObject.FindGameObjectsWithTag("orman");
-                for (int i = 0; i < gao2.Length; i++)
-                    gao2[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c2);
+                GameObject[] orman2 = GameObject.FindGameObjectsWithTag("orman");
+                for (int i = 0; i < orman2.Length; i++)
+                    orman2[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c2);
                 break;
             case 5:     Ana.asf0.SendMessage("Imp");  Ana.asf1.SendMessage("Exp");     Ana.asf0b.SendMessage("Imp"); Ana.asf1b.SendMessage("Exp");
                         for (int i = 0; i < shgu.Length; i++) shgu[i].SendMessage("Exp");      for (int i = 0; i < shsa.Length; i++) shsa[i].SendMessage("Exp");      for (int i = 0; i < shgb.Length; i++) shgb[i].SendMessage("Imp");
@@ -337,9 +337,9 @@ public static partial class Ana
                 Ana.cevre_trop_fore = 1; golge_m = 0;
                 sun1.SetActive(false); sun2.SetActive(false); gokk.SetActive(false);
                 Color c3 = new Color(0.53f, 0.84f, 0.60f, 0.24f);
-                GameObject[] gao3 = GameObject.FindGameObjectsWithTag("orman");
-                for (int i = 0; i < gao3.Length; i++)
-                    gao3[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c3);
+                GameObject[] orman3 = GameObject.FindGameObjectsWithTag("orman");
+                for (int i = 0; i < orman3.Length; i++)
+                    orman3[i].GetComponent<MeshRenderer>().material.SetColor("_TintColor", c3);
                 break;
         }
             
@@ -517,7 +517,7 @@ public static partial class Ana
     /// </summary>
     public static bool RewVidAd(bool atmo_mode)
     {
-        bool tarife = false;
+        bool gosterdi_b = false;
         if (Advertisement.IsReady())
         {
             Advertisement.Show();
@@ -525,16 +525,16 @@ public static partial class Ana
         
             SA.Analytics.Google.Manager.Client.SendEventHit("rewshow", rew_showed_c.ToString(), atmo_mode.ToString(), -1, false);
 
-            tarife = true;
+            gosterdi_b = true;
         }
-        return tarife;
+        return gosterdi_b;
     }
     /// <summary>
     /// True means a show was started; any grant arrives later through HandleShowResult.
     /// </summary>
     public static bool RewVidAdShow()
     {
-        bool tarife = false;
+        bool gosterdi_b = false;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
@@ -543,14 +543,14 @@ public static partial class Ana
            
             SA.Analytics.Google.Manager.Client.SendEventHit("rwvc", rew_showed_c.ToString(), oyna_c.ToString(), -1, false);
 
-            tarife = true;
+            gosterdi_b = true;
         }
 
-        return tarife;
+        return gosterdi_b;
     }
     public static bool RewVidAdShowKarne()
     {
-        bool tarife = false;
+        bool gosterdi_b = false;
         if (Advertisement.IsReady("rewardedVideo"))
         {
             var options = new ShowOptions { resultCallback = HandleShowResultKarne };
@@ -560,10 +560,10 @@ public static partial class Ana
             SA.Analytics.Google.Manager.Client.SendEventHit("rwkp", rew_showed_c.ToString(), SystemInfo.processorCount.ToString(), -1, false);
 
 
-            tarife = true;
+            gosterdi_b = true;
         }
 
-        return tarife;
+        return gosterdi_b;
     }
 
 
