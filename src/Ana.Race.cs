@@ -15,10 +15,10 @@ public static partial class Ana
 			// avoids dividing by zero.
 			if (fpsx_b >= 300)
 			{
-				float c = 0f;
+				float fps = 0f;
 				if (fpsx_t > 0f)
-				 	c = 300f/fpsx_t;
-				fpsx_a = (int)c;
+				 	fps = 300f/fpsx_t;
+				fpsx_a = (int)fps;
 				fpsx_b = 0;
 				fpsx_t = 0f;
 			}
@@ -35,19 +35,19 @@ public static partial class Ana
 				kirik_so.enabled = false;
 				if (rmode_m == 1 || rmode_m == 3 || rmode_m == 4 || rmode_m == 6)
 				{
-					int c = 0;
+					int rekor = 0;
 					if (rmode_m == 1)
-						c = hscore60;
+						rekor = hscore60;
 					else
 					if (rmode_m == 3)
-						c = hscore_novice;
+						rekor = hscore_novice;
 					else
 					if (rmode_m == 4)
-						c = hscore120;
+						rekor = hscore120;
 					else
 					if (rmode_m == 6)
-						c = hscore_slow;
-					if (oyun_puan > c)
+						rekor = hscore_slow;
+					if (oyun_puan > rekor)
 					{
 						if (rmode_m == 1)
 						{
@@ -132,7 +132,7 @@ public static partial class Ana
 
 			if (rmode_m == 1)
 			{
-				bool b= false;
+				bool bitti_b= false;
 				
 				// The timed modes count down with scaled time. The remaining time is mirrored into
 				// oyun_gecen_t for display.
@@ -140,11 +140,11 @@ public static partial class Ana
 				if (oyun_t <= 0f)
 				{
 					oyun_t = 0f;//temizle
-					b = true;
+					bitti_b = true;
 				}
 				oyun_gecen_t = oyun_t;
 
-				if (b)
+				if (bitti_b)
 				{
 					if (oyun_puan > hscore60)
 					{
@@ -185,17 +185,17 @@ public static partial class Ana
 			}else
 			if (rmode_m == 3)
 			{
-				bool b= false;
+				bool bitti_b= false;
 				
 				oyun_t -= Time.deltaTime;
 				if (oyun_t <= 0f)
 				{
 					oyun_t = 0f;//temizle
-					b = true;
+					bitti_b = true;
 				}
 				oyun_gecen_t = oyun_t;
 
-				if (b)
+				if (bitti_b)
 				{
 					if (oyun_puan > hscore_novice)
 					{
@@ -209,17 +209,17 @@ public static partial class Ana
 			}else
 			if (rmode_m == 4)
 			{
-				bool b= false;
+				bool bitti_b= false;
 				
 				oyun_t -= Time.deltaTime;
 				if (oyun_t <= 0f)
 				{
 					oyun_t = 0f;//temizle
-					b = true;
+					bitti_b = true;
 				}
 				oyun_gecen_t = oyun_t;
 				
-				if (b)
+				if (bitti_b)
 				{
 					if (oyun_puan > hscore120)
 					{
@@ -255,17 +255,17 @@ public static partial class Ana
 			}else
 			if (rmode_m == 6)
 			{
-				bool b= false;
+				bool bitti_b= false;
 				
 				oyun_t -= Time.deltaTime;
 				if (oyun_t <= 0f)
 				{
 					oyun_t = 0f;//temizle
-					b = true;
+					bitti_b = true;
 				}
 				oyun_gecen_t = oyun_t;
 				
-				if (b)
+				if (bitti_b)
 				{
 					if (oyun_puan > hscore_slow)
 					{
@@ -292,13 +292,14 @@ public static partial class Ana
 	/// </summary>
 	public static void OyunBitti(int a)
 	{
-		float c = 1f;
+		float bolen = 1f;
 		if (set_derece >= 2)
-			c = Mathf.Log(set_derece, 2);
-		c *= 3333f;
-		set_derece_c /= c;
-		// b keeps the previous level so each milestone reward fires only when it is crossed.
-		int b = set_derece;
+			bolen = Mathf.Log(set_derece, 2);
+		bolen *= 3333f;
+		set_derece_c /= bolen;
+		// eski_derece keeps the previous level so each milestone reward fires only when it is
+		// crossed.
+		int eski_derece = set_derece;
 		set_derece += (int)(set_derece_c);
 		if (set_derece > 999)
 			set_derece = 999;
@@ -307,12 +308,12 @@ public static partial class Ana
 		stats[1] += 1;
 		stats[3] += (int)(aaaa.transform.position.z+ 980);
 		
-		if (b < 100 && set_derece >= 100)
+		if (eski_derece < 100 && set_derece >= 100)
 		{
 			UM_GameServiceManager.Instance.UnlockAchievement("rg_level_100");
 			gold_set += 10000;
 		}
-		if (b < 250 && set_derece >= 250)
+		if (eski_derece < 250 && set_derece >= 250)
 		{
 			UM_GameServiceManager.Instance.UnlockAchievement("rg_level_250");
 			gold_set += 25000;
@@ -333,24 +334,24 @@ public static partial class Ana
 
 
 		// Pick four consecutive indices, wrapping from 11 back to 0.
-		int aa = UnityEngine.Random.Range(0,12);
+		int mygame_i = UnityEngine.Random.Range(0,12);
 		
-		mygames[0] = aa;
+		mygames[0] = mygame_i;
 		
-		aa++;
-		if (aa > 11)
-			aa = 0;
-		mygames[1] = aa;
+		mygame_i++;
+		if (mygame_i > 11)
+			mygame_i = 0;
+		mygames[1] = mygame_i;
 		
-		aa++;
-		if (aa > 11)
-			aa = 0;
-		mygames[2] = aa;
+		mygame_i++;
+		if (mygame_i > 11)
+			mygame_i = 0;
+		mygames[2] = mygame_i;
 		
-		aa++;
-		if (aa > 11)
-			aa = 0;
-		mygames[3] = aa;
+		mygame_i++;
+		if (mygame_i > 11)
+			mygame_i = 0;
+		mygames[3] = mygame_i;
 		
 		
 		ReMn();
@@ -424,33 +425,33 @@ public static partial class Ana
 		if (mn_karne_m == 5)
 		{
 			//gold... 2.5sn a kadar
-			float asd = Time.unscaledDeltaTime;
-			// The gold total is counted up at c per second, so the count takes about one second.
-			// For example, c = 500 at 0.016 s per frame gives 8 per frame.
-			int c = karne_sayaclar[0]*10;
-			c += karne_sayaclar[1]*25;
-			c += karne_sayaclar[2]*50;
-			c += karne_sayaclar[3]*125;
-			c += karne_sayaclar[4]*250;
-			c += karne_sayaclar[5]*200;
-			c += karne_sayaclar[6]*100;
-			c += combo_max*50;
-			asd = c*asd;
-			int b = (int)asd;
+			float adim = Time.unscaledDeltaTime;
+			// The gold total is counted up at toplam per second, so the count takes about one second.
+			// For example, toplam = 500 at 0.016 s per frame gives 8 per frame.
+			int toplam = karne_sayaclar[0]*10;
+			toplam += karne_sayaclar[1]*25;
+			toplam += karne_sayaclar[2]*50;
+			toplam += karne_sayaclar[3]*125;
+			toplam += karne_sayaclar[4]*250;
+			toplam += karne_sayaclar[5]*200;
+			toplam += karne_sayaclar[6]*100;
+			toplam += combo_max*50;
+			adim = toplam*adim;
+			int artis = (int)adim;
 			
 			// At least 1 per frame, so small totals still finish.
-			if (c > 0 && b < 1)
-				b = 1;
-			karne_gold_c +=  b;
+			if (toplam > 0 && artis < 1)
+				artis = 1;
+			karne_gold_c +=  artis;
 			
 			if (!ses_altinsay.isPlaying)
 				ses_altinsay.Play();
 			
 			// Clamp to the exact total and add it once. Moving to state 6 keeps the gold from
 			// being added again.
-			if (karne_gold_c >= c)
+			if (karne_gold_c >= toplam)
 			{
-				karne_gold_c = c;
+				karne_gold_c = toplam;
 
 				stats[4] += (int)karne_gold_c;
 
@@ -583,39 +584,39 @@ public static partial class Ana
 	/// </summary>
 	public static int Serit(float x)
 	{
-		int a = 0;
-		float b = 0.25f;
-		float c = x;
-		if (c < b && c > -b)
+		int serit = 0;
+		float tolerans = 0.25f;
+		float fark = x;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 3;
-			return a;
+			serit = 3;
+			return serit;
 		}
-		c = x + 3.5f;
-		if (c < b && c > -b)
+		fark = x + 3.5f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 4;
-			return a;
+			serit = 4;
+			return serit;
 		}
-		c = x + 7f;
-		if (c < b && c > -b)
+		fark = x + 7f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 5;
-			return a;
+			serit = 5;
+			return serit;
 		}
-		c = x - 3.5f;
-		if (c < b && c > -b)
+		fark = x - 3.5f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 2;
-			return a;
+			serit = 2;
+			return serit;
 		}
-		c = x - 7f;
-		if (c < b && c > -b)
+		fark = x - 7f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 1;
-			return a;
+			serit = 1;
+			return serit;
 		}
-		return a;
+		return serit;
 	}
 	
 	/// <summary>
@@ -623,39 +624,39 @@ public static partial class Ana
 	/// </summary>
 	public static int SeritFinal(float x)
 	{
-		int a = 0;
-		float b = 0.3f;
-		float c = x;
-		if (c < b && c > -b)
+		int serit = 0;
+		float tolerans = 0.3f;
+		float fark = x;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 3;
-			return a;
+			serit = 3;
+			return serit;
 		}
-		c = x + 3.5f;
-		if (c < b && c > -b)
+		fark = x + 3.5f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 4;
-			return a;
+			serit = 4;
+			return serit;
 		}
-		c = x + 7f;
-		if (c < b && c > -b)
+		fark = x + 7f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 5;
-			return a;
+			serit = 5;
+			return serit;
 		}
-		c = x - 3.5f;
-		if (c < b && c > -b)
+		fark = x - 3.5f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 2;
-			return a;
+			serit = 2;
+			return serit;
 		}
-		c = x - 7f;
-		if (c < b && c > -b)
+		fark = x - 7f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 1;
-			return a;
+			serit = 1;
+			return serit;
 		}
-		return a;
+		return serit;
 	}
 	
 	/// <summary>
@@ -663,72 +664,72 @@ public static partial class Ana
 	/// </summary>
 	public static int SeritCift(float x)
 	{
-		int a = 0;
-		float b = 0.25f;
-		float c = x;
-		if (c < b && c > -b)
+		int kod = 0;
+		float tolerans = 0.25f;
+		float fark = x;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 3;
-			return a;
+			kod = 3;
+			return kod;
 		}
-		c = x + 3.5f;
-		if (c < b && c > -b)
+		fark = x + 3.5f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 4;
-			return a;
+			kod = 4;
+			return kod;
 		}
-		c = x + 7f;
-		if (c < b && c > -b)
+		fark = x + 7f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 5;
-			return a;
+			kod = 5;
+			return kod;
 		}
-		c = x - 3.5f;
-		if (c < b && c > -b)
+		fark = x - 3.5f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 2;
-			return a;
+			kod = 2;
+			return kod;
 		}
-		c = x - 7f;
-		if (c < b && c > -b)
+		fark = x - 7f;
+		if (fark < tolerans && fark > -tolerans)
 		{
-			a = 1;
-			return a;
+			kod = 1;
+			return kod;
 		}
-		// d is 1 at lane 1 (x = 7) and 2 at lane 2 (x = 3.5). For example, x = 5.25 gives d = 1.5,
-		// which is code 21.
-		float d = (x - 10.5f) / -3.5f;
-		b /= 3.5f;
-		if (d >= 0.5f && d <= 1f + b)
+		// serit_f is 1 at lane 1 (x = 7) and 2 at lane 2 (x = 3.5). For example, x = 5.25 gives
+		// serit_f = 1.5, which is code 21.
+		float serit_f = (x - 10.5f) / -3.5f;
+		tolerans /= 3.5f;
+		if (serit_f >= 0.5f && serit_f <= 1f + tolerans)
 		{
-			a = 10;
+			kod = 10;
 		}
-		else if (d >= 1f + b && d <= 2f - b)
+		else if (serit_f >= 1f + tolerans && serit_f <= 2f - tolerans)
 		{
-			a = 21;
+			kod = 21;
 		}
-		else if (d >= 2f + b && d <= 3f - b)
+		else if (serit_f >= 2f + tolerans && serit_f <= 3f - tolerans)
 		{
-			a = 32;
+			kod = 32;
 		}
-		else if (d >= 3f + b && d <= 4f - b)
+		else if (serit_f >= 3f + tolerans && serit_f <= 4f - tolerans)
 		{
-			a = 43;
+			kod = 43;
 		}
-		else if (d >= 4f + b && d <= 5f - b)
+		else if (serit_f >= 4f + tolerans && serit_f <= 5f - tolerans)
 		{
-			a = 54;
+			kod = 54;
 		}
 		else
 		{
-			a = 50;
+			kod = 50;
 		}
-		if (a == 0)
+		if (kod == 0)
 		{
 			Debug.Log("000000000??" + x);
 		}
 
-		return a;
+		return kod;
 	}
 	
 	/// <summary>
@@ -737,38 +738,38 @@ public static partial class Ana
 	/// </summary>
 	public static bool SeritKesisim(float x1, float x2)
 	{
-		float num1 = Ana.SeritCift(x1);
-		float num2 = Ana.SeritCift(x2);
-		bool b = false;
-		if (num1 == num2)
+		float kod1 = Ana.SeritCift(x1);
+		float kod2 = Ana.SeritCift(x2);
+		bool kesisim_b = false;
+		if (kod1 == kod2)
 		{
-			b = true;
+			kesisim_b = true;
 		}
-		else if (num1 == 1f || num1 == 10f || num1 == 21f)
+		else if (kod1 == 1f || kod1 == 10f || kod1 == 21f)
 		{
-			if (num2 == 1f || num2 == 10f || num2 == 21f)
-				b = true;
+			if (kod2 == 1f || kod2 == 10f || kod2 == 21f)
+				kesisim_b = true;
 		}
-		if (num1 == 2f || num1 == 21f || num1 == 32f)
+		if (kod1 == 2f || kod1 == 21f || kod1 == 32f)
 		{
-			if (num2 == 2f || num2 == 21f || num2 == 32f)
-				b = true;
+			if (kod2 == 2f || kod2 == 21f || kod2 == 32f)
+				kesisim_b = true;
 		}
-		if (num1 == 3f || num1 == 32f || num1 == 43f)
+		if (kod1 == 3f || kod1 == 32f || kod1 == 43f)
 		{
-			if (num2 == 3f || num2 == 32f || num2 == 43f)
-				b = true;
+			if (kod2 == 3f || kod2 == 32f || kod2 == 43f)
+				kesisim_b = true;
 		}
-		if (num1 == 4f || num1 == 43f || num1 == 54f)
+		if (kod1 == 4f || kod1 == 43f || kod1 == 54f)
 		{
-			if (num2 == 4f || num2 == 43f || num2 == 54f)
-				b = true;
+			if (kod2 == 4f || kod2 == 43f || kod2 == 54f)
+				kesisim_b = true;
 		}
-		if (num1 == 5f || num1 == 50f || num1 == 54f)
+		if (kod1 == 5f || kod1 == 50f || kod1 == 54f)
 		{
-			if (num2 == 5f || num2 == 50f || num2 == 54f)
-				b = true;
+			if (kod2 == 5f || kod2 == 50f || kod2 == 54f)
+				kesisim_b = true;
 		}
-		return b;
+		return kesisim_b;
 	}
 }
