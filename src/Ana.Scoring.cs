@@ -372,7 +372,7 @@ public static partial class Ana
 		{
 			if (SA.Common.Pattern.Singleton<UM_GameServiceManager>.Instance.isActiveAndEnabled)
 			{
-				SA.Common.Pattern.Singleton<UM_GameServiceManager>.Instance.SubmitScore("one_minute_hs",(long)value, 0);
+				SA.Common.Pattern.Singleton<UM_GameServiceManager>.Instance.SubmitScore("one_minute_hs",value, 0);
 				SA.Analytics.Google.Manager.Client.SendEventHit("gc","om",value.ToString(),-1,false);
 			}
 		}
@@ -439,7 +439,7 @@ public static partial class Ana
 		{
 			if (SA.Common.Pattern.Singleton<UM_GameServiceManager>.Instance.isActiveAndEnabled)
 			{
-				SA.Common.Pattern.Singleton<UM_GameServiceManager>.Instance.SubmitScore("many_goals_hs",(long)value, 0);
+				SA.Common.Pattern.Singleton<UM_GameServiceManager>.Instance.SubmitScore("many_goals_hs",value, 0);
 			}
 		}
 		catch(System.Exception ex)

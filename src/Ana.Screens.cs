@@ -566,8 +566,7 @@ karne_totgold_uil.text = ((int)karne_gold_c).ToString();
 /// 745, shown as "7.45", and 7.05 shows as "7.05" because values under 10 get a leading zero.
 /// </summary>
 public static string ZamanYaziFormat(){
-float fff = oyun_gecen_t * 100;
-int intt = (int)fff; 
+int intt = (int)(oyun_gecen_t * 100); 
 int intee = intt / 100;
 int inteee = intt % 100;
 
