@@ -516,18 +516,18 @@ public static partial class Ana
 	/// Formats seconds with two truncated decimals. 12.345 becomes 1234, which gives "12.34".
 	/// Hundredths below 10 are zero-padded, so 5.07 gives "5.07". Intended for non-negative input.
 	/// </summary>
-	public static string Time2Basamak(float ax)
+	public static string Time2Basamak(float sure)
 	{
-		ax = ax*100;
-		int gax = (int)ax;
-		int gb = gax/100;
-		int gc = gax%100;
+		sure = sure*100;
+		int yuzdelik = (int)sure;
+		int saniye = yuzdelik/100;
+		int salise = yuzdelik%100;
 		string ret = ".";
 	 	
-		if (gc<10)
-			ret = gb.ToString()+".0"+gc.ToString();
+		if (salise<10)
+			ret = saniye.ToString()+".0"+salise.ToString();
 		else
-			ret = gb.ToString()+"."+gc.ToString();
+			ret = saniye.ToString()+"."+salise.ToString();
 		
 		return ret;
 	}

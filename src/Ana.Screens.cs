@@ -359,7 +359,7 @@ NGUITools.SetActive(mode_uip.gameObject, true);
 	case 6:
 	NGUITools.SetActive(karne_uip.gameObject, true);
 
-        bool krn_gbool = true;
+        bool goster = true;
 
         // The kgames panel shows only with no purchase and a play count that is a multiple of 3
         // and at least 3, for example 3, 6 or 9.
@@ -369,32 +369,32 @@ NGUITools.SetActive(mode_uip.gameObject, true);
           {}
           else
           {
-            krn_gbool = false;
+            goster = false;
           }
         }
         else
         {
-          krn_gbool = false;
+          goster = false;
         }
 
         
-        if(krn_gbool == true){NGUITools.SetActive(kgames_uip.gameObject, true);} else {NGUITools.SetActive(kgames_uip.gameObject, false);}
+        if(goster == true){NGUITools.SetActive(kgames_uip.gameObject, true);} else {NGUITools.SetActive(kgames_uip.gameObject, false);}
 
         // karnerew shows only when kgames is hidden and the play count is even; for example oyna_c
         // 4 shows karnerew, 6 shows kgames instead, 5 shows neither.
-        if(krn_gbool == false)
+        if(goster == false)
         {
             if((oyna_c % 2) == 0)
             {
-                krn_gbool = true;
+                goster = true;
             }
         }
         else
         {
-            krn_gbool = false;
+            goster = false;
         }
 
-        if(krn_gbool == true){NGUITools.SetActive(karnerew.gameObject, true);} else {NGUITools.SetActive(karnerew.gameObject, false);}
+        if(goster == true){NGUITools.SetActive(karnerew.gameObject, true);} else {NGUITools.SetActive(karnerew.gameObject, false);}
 
     // Time stays frozen on the result screen as it does on pause.
     Time.timeScale = 0;
@@ -566,21 +566,21 @@ karne_totgold_uil.text = ((int)karne_gold_c).ToString();
 /// 745, shown as "7.45", and 7.05 shows as "7.05" because values under 10 get a leading zero.
 /// </summary>
 public static string ZamanYaziFormat(){
-int intt = (int)(oyun_gecen_t * 100); 
-int intee = intt / 100;
-int inteee = intt % 100;
+int yuzdelik = (int)(oyun_gecen_t * 100); 
+int saniye = yuzdelik / 100;
+int salise = yuzdelik % 100;
 
-string strr = ".";
+string yazi = ".";
 
-if(inteee<10)
+if(salise<10)
 
 {
-strr = intee.ToString() + ".0" + inteee.ToString();
+yazi = saniye.ToString() + ".0" + salise.ToString();
 
 }else{
-strr = intee.ToString() + "." + inteee.ToString();
+yazi = saniye.ToString() + "." + salise.ToString();
 }
-return strr;
+return yazi;
 }
 
 /// <summary>
