@@ -121,24 +121,24 @@ public class aaaa : MonoBehaviour {
 						float dx = Ana.acars[j].go.transform.position.x - Ana.acars[i].go.transform.position.x;
 						float dz = Ana.acars[j].go.transform.position.z - Ana.acars[i].go.transform.position.z;
 						
-						float z0, z1, z2, z3, x0, x1, x2, x3, z_cizgi, x_cizgi;
+						float i_x, i_z, j_x, j_z, player_x, player_z, x2, x3, z_cizgi, x_cizgi;
 						float m,d;
 						
 						
-						z0 = Ana.acars[i].go.transform.position.x;
-						z1 = Ana.acars[i].go.transform.position.z;
+						i_x = Ana.acars[i].go.transform.position.x;
+						i_z = Ana.acars[i].go.transform.position.z;
 						
-						z2 = Ana.acars[j].go.transform.position.x;
-						z3 = Ana.acars[j].go.transform.position.z;
+						j_x = Ana.acars[j].go.transform.position.x;
+						j_z = Ana.acars[j].go.transform.position.z;
 						
-						x0=base.transform.position.x;
-						x1=base.transform.position.z;
+						player_x=base.transform.position.x;
+						player_z=base.transform.position.z;
 						
 						bool ok_b = false;
 						
 						// Score only when the player's x lies between the two cars, so the player
 						// is driving through the gap and not around it.
-						if(x0<z0 && x0>z2) { ok_b = true; } else if(x0>z0 && x0<z2) { ok_b = true; }
+						if(player_x<i_x && player_x>j_x) { ok_b = true; } else if(player_x>i_x && player_x<j_x) { ok_b = true; }
 						if(ok_b) {
 							if(Mathf.Abs(dx)<4.5f) { if(Mathf.Abs(dx)>1f) {
 									// The two cars define a line in the x/z plane. z_cizgi is that
@@ -146,9 +146,9 @@ public class aaaa : MonoBehaviour {
 									// and j at (3,16): m=0.5. With the player at z=12, d=1 and the
 									// line is at x=1, so a player at x=0.5 gives z_fark=-0.5.
 									m = dx/dz;
-									d = (x1-z1)*m;
-									z_cizgi = z0+d;
-									float z_fark = x0-z_cizgi;
+									d = (player_z-i_z)*m;
+									z_cizgi = i_x+d;
+									float z_fark = player_x-z_cizgi;
 									
 									vd_b = true;
 										
@@ -198,27 +198,27 @@ public class aaaa : MonoBehaviour {
 
 						
 						
-						float z0, z1, z2, z3, x0, x1, x2, x3, z_cizgi, x_cizgi;
+						float i_x, i_z, j_x, j_z, player_x, player_z, x2, x3, z_cizgi, x_cizgi;
 						float m,d;
 						
 						
-						z0 = Ana.acars[i].go.transform.position.x;
-						z1 = Ana.acars[i].go.transform.position.z;
+						i_x = Ana.acars[i].go.transform.position.x;
+						i_z = Ana.acars[i].go.transform.position.z;
 						
-						z2 = Ana.acars[j].go.transform.position.x;
-						z3 = Ana.acars[j].go.transform.position.z;
+						j_x = Ana.acars[j].go.transform.position.x;
+						j_z = Ana.acars[j].go.transform.position.z;
 						
-						x0=base.transform.position.x;
-						x1=base.transform.position.z;
+						player_x=base.transform.position.x;
+						player_z=base.transform.position.z;
 						
 						// This pass type uses cars 4 to 6.8 apart sideways, which is wider than
 						// Goal0's 1 to 4.5.
 						if(Mathf.Abs(dx)>4f) { if(Mathf.Abs(dx)<6.8f) {
 							
 							m = dx/dz;
-							d = (x1-z1)*m;
-							z_cizgi = z0+d;
-							float z_fark = x0-z_cizgi;
+							d = (player_z-i_z)*m;
+							z_cizgi = i_x+d;
+							float z_fark = player_x-z_cizgi;
 							vd_b = true;
 							
 							if(z_gol1_cizgi_fark==1000f) {
@@ -262,26 +262,26 @@ public class aaaa : MonoBehaviour {
 						float dx = Ana.acars[j].go.transform.position.x - Ana.acars[i].go.transform.position.x;
 						float dz = Ana.acars[j].go.transform.position.z - Ana.acars[i].go.transform.position.z;
 						
-						float z0, z1, z2, z3, x0, x1, x2, x3, z_cizgi, x_cizgi;
+						float i_x, i_z, j_x, j_z, player_x, player_z, x2, x3, z_cizgi, x_cizgi;
 						float m,d;
 						
 						
-						z0 = Ana.acars[i].go.transform.position.x;
-						z1 = Ana.acars[i].go.transform.position.z;
+						i_x = Ana.acars[i].go.transform.position.x;
+						i_z = Ana.acars[i].go.transform.position.z;
 						
-						z2 = Ana.acars[j].go.transform.position.x;
-						z3 = Ana.acars[j].go.transform.position.z;
+						j_x = Ana.acars[j].go.transform.position.x;
+						j_z = Ana.acars[j].go.transform.position.z;
 						
-						x0=base.transform.position.x;
-						x1=base.transform.position.z;
+						player_x=base.transform.position.x;
+						player_z=base.transform.position.z;
 
 						// This pass type uses cars under 0.5 apart sideways, so they sit almost in
 						// one lane, one behind and one ahead.
 						if(0.5f>Mathf.Abs(dx)) { 
 								m = dx/dz;
-								d = (x1-z1)*m;
-								z_cizgi = z0+d;
-								float z_fark = x0-z_cizgi;
+								d = (player_z-i_z)*m;
+								z_cizgi = i_x+d;
+								float z_fark = player_x-z_cizgi;
 								
 								vd_b = true;
 									
