@@ -481,24 +481,24 @@ public class aaaa : MonoBehaviour {
 		// 0.66. Asin needs |dx| up to govde_boyu, which small per-frame steps keep.
 		float arc = Mathf.Rad2Deg*Mathf.Asin(dx/govde_boyu);
 		arc*=rot_f;
-		float cc = Ana.Aci180(  base.transform.rotation.eulerAngles.y);
+		float yon = Ana.Aci180(  base.transform.rotation.eulerAngles.y);
 		// If the body would turn past the wheel target, it snaps to the target and may start a
 		// skid. Otherwise it follows the travelled heading with no skid.
-		if(Mathf.Abs(cc+arc) > Mathf.Abs(teker_aci*rot_f)) {
+		if(Mathf.Abs(yon+arc) > Mathf.Abs(teker_aci*rot_f)) {
 			base.transform.rotation = Quaternion.Euler(0,teker_aci*rot_f,0);
 			
-			float c1,c2,tc;
+			float fark_esik,teker_esik,hiz_esik;
 			// While already skidding, the thresholds are lower (0.3 off, 10 degrees of wheel,
 			// above 70 km/h), so a skid holds more easily than it starts (0.7, 13, 100).
-			if(skid_l_b) { c1=0.3f; c2=10f; tc = 70f; }
-			else { if(skid_r_b) { c1=0.3f; c2=10f; tc = 70f; }
-			else { c1 = 0.7f; c2=13f; tc=100f; } }
+			if(skid_l_b) { fark_esik=0.3f; teker_esik=10f; hiz_esik = 70f; }
+			else { if(skid_r_b) { fark_esik=0.3f; teker_esik=10f; hiz_esik = 70f; }
+			else { fark_esik = 0.7f; teker_esik=13f; hiz_esik=100f; } }
 			
-			if(Mathf.Abs(cc+arc) - Mathf.Abs(teker_aci*rot_f) > c1) {
-				if(v_kmh>tc) {
-					if((teker_aci)>c2) {
+			if(Mathf.Abs(yon+arc) - Mathf.Abs(teker_aci*rot_f) > fark_esik) {
+				if(v_kmh>hiz_esik) {
+					if((teker_aci)>teker_esik) {
 						skid_l_b=true; skid_r_b=false;
-					} else if(teker_aci<-c2) {
+					} else if(teker_aci<-teker_esik) {
 						skid_l_b=false; skid_r_b=true;
 					} else {
 						skid_l_b=false; skid_r_b=false;
@@ -510,7 +510,7 @@ public class aaaa : MonoBehaviour {
 				skid_l_b=false; skid_r_b=false;
 			}
 		} else {
-			Vector3 rr = new Vector3(0,cc+arc,0);
+			Vector3 rr = new Vector3(0,yon+arc,0);
 			
 			base.transform.rotation = Quaternion.Euler(rr);
 			skid_l_b=false; skid_r_b=false;
@@ -570,10 +570,10 @@ public class aaaa : MonoBehaviour {
 		// The wheel returns to centre at 200 degrees per second. It is set to exactly 0 when the
 		// next step would cross centre or the angle is within 1 degree.
 		float a = 200f*Time.deltaTime;
-		float a2 = Mathf.Sign(Ana.Aci180(teker_aci));
+		float isaret = Mathf.Sign(Ana.Aci180(teker_aci));
 		
 		if(Mathf.Abs(Ana.Aci180(teker_aci))>1f) {
-			a*=-a2;
+			a*=-isaret;
 			if(Mathf.Sign(teker_aci+a) == Mathf.Sign(teker_aci)) {
 				teker_aci+=a;
 				teker_aci=Ana.Aci180(teker_aci);
