@@ -510,9 +510,8 @@ public class aaaa : MonoBehaviour {
 				skid_l_b=false; skid_r_b=false;
 			}
 		} else {
-			Vector3 rr = new Vector3(0,yon+arc,0);
 			
-			base.transform.rotation = Quaternion.Euler(rr);
+			base.transform.rotation = Quaternion.Euler(new Vector3(0,yon+arc,0));
 			skid_l_b=false; skid_r_b=false;
 		}
 		}
@@ -540,8 +539,7 @@ public class aaaa : MonoBehaviour {
 		dx = Mathf.Sin(0.017453292f*teker_aci)*a;
 		// While scraping, sideways motion is cut to 13%.
 		if(col_stay_b) { dx *= 0.13f; }
-		Vector3 playerpos = new Vector3( base.transform.position.x + dx, base.transform.position.y ,base.transform.position.z+dz);
-		base.transform.position = playerpos;
+		base.transform.position = new Vector3( base.transform.position.x + dx, base.transform.position.y ,base.transform.position.z+dz);
 		last_dx = dx;
 	}
 	
