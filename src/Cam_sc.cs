@@ -227,10 +227,10 @@ public class cam_sc : MonoBehaviour {
 
             dz1 = dz1 / dt;
 
-            // dz22 is the change in speed between frames. When speed holds steady, alfaz drifts
+            // hiz_fark is the change in speed between frames. When speed holds steady, alfaz drifts
             // back to 0.5 in steps of 0.05 and snaps to it once within 0.05.
-            float dz22 = Mathf.Abs(dz0 - dz1);
-            if (dz22 < 0.01f)
+            float hiz_fark = Mathf.Abs(dz0 - dz1);
+            if (hiz_fark < 0.01f)
             {
                 if (alfaz < 0.55 && alfaz > 0.45)
                 {
@@ -247,19 +247,19 @@ public class cam_sc : MonoBehaviour {
             }
             else if (dz0 > dz1)
             {
-                if (dz22 > 2)
+                if (hiz_fark > 2)
                 {
-                    dz22 = 2;
+                    hiz_fark = 2;
                 }
-                alfaz += 0.05f * dz22 * Time.deltaTime * 30;
+                alfaz += 0.05f * hiz_fark * Time.deltaTime * 30;
             }
             else
             {
-                if (dz22 > 2)
+                if (hiz_fark > 2)
                 {
-                    dz22 = 2;
+                    hiz_fark = 2;
                 }
-                alfaz += -0.1f * dz22 * Time.deltaTime * 30;
+                alfaz += -0.1f * hiz_fark * Time.deltaTime * 30;
             }
             // Kept within 0 to 1.5, so the camera always stays between 6 and 4.5 units behind the
             // car.
@@ -347,8 +347,8 @@ public class cam_sc : MonoBehaviour {
 
             dz1 = dz1 / dt;
 
-            float dz22 = Mathf.Abs(dz0 - dz1);
-            if (dz22 < 0.01f)
+            float hiz_fark = Mathf.Abs(dz0 - dz1);
+            if (hiz_fark < 0.01f)
             {
                 if (alfaz < 0.55 && alfaz > 0.45)
                 {
@@ -365,19 +365,19 @@ public class cam_sc : MonoBehaviour {
             }
             else if (dz0 > dz1)
             {
-                if (dz22 > 2)
+                if (hiz_fark > 2)
                 {
-                    dz22 = 2;
+                    hiz_fark = 2;
                 }
-                alfaz += 0.05f * dz22 * Time.deltaTime * 30;
+                alfaz += 0.05f * hiz_fark * Time.deltaTime * 30;
             }
             else
             {
-                if (dz22 > 2)
+                if (hiz_fark > 2)
                 {
-                    dz22 = 2;
+                    hiz_fark = 2;
                 }
-                alfaz += -0.1f * dz22 * Time.deltaTime * 30;
+                alfaz += -0.1f * hiz_fark * Time.deltaTime * 30;
             }
             if (alfaz < 0)
             {
@@ -455,8 +455,8 @@ public class cam_sc : MonoBehaviour {
 
             dz1 = dz1 / dt;
 
-            float dz22 = Mathf.Abs(dz0 - dz1);
-            if (dz22 < 0.01f)
+            float hiz_fark = Mathf.Abs(dz0 - dz1);
+            if (hiz_fark < 0.01f)
             {
                 if (alfaz < 0.55 && alfaz > 0.45)
                 {
@@ -473,19 +473,19 @@ public class cam_sc : MonoBehaviour {
             }
             else if (dz0 > dz1)
             {
-                if (dz22 > 2)
+                if (hiz_fark > 2)
                 {
-                    dz22 = 2;
+                    hiz_fark = 2;
                 }
-                alfaz += 0.05f * dz22 * Time.deltaTime * 30;
+                alfaz += 0.05f * hiz_fark * Time.deltaTime * 30;
             }
             else
             {
-                if (dz22 > 2)
+                if (hiz_fark > 2)
                 {
-                    dz22 = 2;
+                    hiz_fark = 2;
                 }
-                alfaz += -0.1f * dz22 * Time.deltaTime * 30;
+                alfaz += -0.1f * hiz_fark * Time.deltaTime * 30;
             }
             if (alfaz < 0)
             {
@@ -577,8 +577,8 @@ public class cam_sc : MonoBehaviour {
                 dz1 = 1000f;
             }
 
-            float dz22 = Mathf.Abs(dz0 - dz1);
-            if (dz22 < 0.01f)
+            float hiz_fark = Mathf.Abs(dz0 - dz1);
+            if (hiz_fark < 0.01f)
             {
                 if (alfaz < 0.55 && alfaz > 0.45)
                 {
@@ -595,11 +595,11 @@ public class cam_sc : MonoBehaviour {
             }
             else if (dz0 > dz1)
             {
-                alfaz += 0.05f * dz22 * Time.deltaTime * 30;
+                alfaz += 0.05f * hiz_fark * Time.deltaTime * 30;
             }
             else
             {
-                alfaz += -0.05f * dz22 * Time.deltaTime * 30;
+                alfaz += -0.05f * hiz_fark * Time.deltaTime * 30;
             }
             if (alfaz < 0)
             {
