@@ -302,15 +302,15 @@ public class acar_rb_sc : MonoBehaviour
         {
             // After a lane change, the yaw steps back toward 0 by 0.35° per frame and ends the
             // final phase within ±1°.
-            float rad = Ana.Aci180(transform.rotation.eulerAngles.y);
-            if (rad > 1)
+            float aci = Ana.Aci180(transform.rotation.eulerAngles.y);
+            if (aci > 1)
             {
                 // These lines pass quaternion components, not Euler angles, as the x and z angles.
-                transform.rotation = Quaternion.Euler(transform.rotation.x, rad - 0.35f, transform.rotation.z);
+                transform.rotation = Quaternion.Euler(transform.rotation.x, aci - 0.35f, transform.rotation.z);
             }
-            else if (rad < -1)
+            else if (aci < -1)
             {
-                transform.rotation = Quaternion.Euler(transform.rotation.x, (0.35f + rad), transform.rotation.z);
+                transform.rotation = Quaternion.Euler(transform.rotation.x, (0.35f + aci), transform.rotation.z);
             }
             else
             {
@@ -321,9 +321,9 @@ public class acar_rb_sc : MonoBehaviour
         }
         if (serit_degisiyor_b)
         {
-            // hdf is the lane the car has settled into. A left move, toward higher lane numbers,
+            // serit_final is the lane the car has settled into. A left move, toward higher lane numbers,
             // ends once it reaches hedef_serit.
-            int hdf = Ana.SeritFinal(transform.position.x);
+            int serit_final = Ana.SeritFinal(transform.position.x);
             if (!saglaniyor_b)
             {
                 Ana.acars[no].firensin_m = 3;
@@ -331,7 +331,7 @@ public class acar_rb_sc : MonoBehaviour
                 {
                     transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, Ana.Aci180(transform.rotation.eulerAngles.y) - 0.3f, transform.rotation.eulerAngles.z);
                 }
-                if (hdf >= hedef_serit)
+                if (serit_final >= hedef_serit)
                 {
                     serit_degisiyor_b = false;
                     Ana.acars[no].firensin_m = 0;
@@ -350,9 +350,9 @@ public class acar_rb_sc : MonoBehaviour
                 {
                     transform.rotation = Quaternion.Euler(transform.rotation.eulerAngles.x, Ana.Aci180(transform.rotation.eulerAngles.y) + 0.3f, transform.rotation.eulerAngles.z);
                 }
-                // A move to the right ends once hdf is nonzero and at or below the target; 0 looks
+                // A move to the right ends once serit_final is nonzero and at or below the target; 0 looks
                 // to mean the car has not settled yet.
-                if (hdf != 0 && hdf <= hedef_serit)
+                if (serit_final != 0 && serit_final <= hedef_serit)
                 {
                     serit_degisiyor_b = false;
                     Ana.acars[no].firensin_m = 0;
@@ -371,13 +371,13 @@ public class acar_rb_sc : MonoBehaviour
             if (Ana.serit_degisimivar_b) { return; }
             // Each car checks for a lane change on only one frame in 20, picked by no % 20, which
             // spreads the scans across frames. Cars whose numbers differ by 20 share a slot.
-            int bn = no % 20;
-            bool by = false;
-            if (rot_c == bn)
-            { by = true; }
+            int sira = no % 20;
+            bool sira_b = false;
+            if (rot_c == sira)
+            { sira_b = true; }
             rot_c++;
             if (rot_c >= 20) { rot_c = 0; }
-            if (!by) { return; }
+            if (!sira_b) { return; }
             // Lane changes are considered only while the car is 25 to 100 units from the player.
             if (mes > 100 || mes < 25) { return; }
             bool sola_b = false;
@@ -576,7 +576,7 @@ public class acar_rb_sc : MonoBehaviour
                 }
             }
         }
-        bool f_b = false;
+        bool aaaa_onde_b = false;
         float mes_x_aaa = Ana.aaaa.transform.position.x - transform.position.x;
         // The player counts as ahead in this lane when within 2.6 units sideways. The target speed
         // becomes 20 km/h under the player's speed, with a floor of 40 km/h.
@@ -589,7 +589,7 @@ public class acar_rb_sc : MonoBehaviour
                 acil_yavasla_b = true;
                 if (Ana.v_kmh < enyakin_hiz)
                 {
-                    f_b = true;
+                    aaaa_onde_b = true;
                     Ana.acars[no].v_nom = Ana.v_kmh - 20;
                     if (Ana.acars[no].v_nom < 40)
                     {
@@ -624,15 +624,15 @@ public class acar_rb_sc : MonoBehaviour
             per2 = 60 * per2 + 15;
             per2 = Mathf.Sin(Mathf.PI / 180 * per2);
             per2 *= per2;
-            float nn = 2;
+            float firen_kat = 2;
             if (acil_yavasla_b)
             {
                 // Hard braking is six times stronger than normal braking.
-                nn = 12;
+                firen_kat = 12;
             }
-            Ana.acars[no].v_anlik -= 50.390526f * nn * per2 * Time.deltaTime * 1;
+            Ana.acars[no].v_anlik -= 50.390526f * firen_kat * per2 * Time.deltaTime * 1;
             float min_v_anlik = Ana.acars[no].v_nom;
-            if (f_b)
+            if (aaaa_onde_b)
             {
                 min_v_anlik = 40;
             }
@@ -653,15 +653,15 @@ public class acar_rb_sc : MonoBehaviour
     }
     void PerPos()
     {
-        float dx = (Time.deltaTime * v_ms);
+        float adim = (Time.deltaTime * v_ms);
         // Forward movement is always the full speed step along z. Yaw only adds a sideways drift
         // on x.
-        float dz = dx;
-        float ddx = Mathf.Sin(Mathf.PI / 180 * transform.rotation.eulerAngles.y) * dx;
-        Vector3 ConsoleD = new Vector3(transform.position.x + ddx, transform.position.y, transform.position.z + dz);
+        float dz = adim;
+        float ddx = Mathf.Sin(Mathf.PI / 180 * transform.rotation.eulerAngles.y) * adim;
+        Vector3 yeni_pos = new Vector3(transform.position.x + ddx, transform.position.y, transform.position.z + dz);
         ddxx = ddx;
         ddzz = dz;
-        transform.position = ConsoleD;
+        transform.position = yeni_pos;
     }
     void OnCollisionEnter(Collision co)
     {
