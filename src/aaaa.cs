@@ -121,24 +121,24 @@ public class aaaa : MonoBehaviour {
 						float dx = Ana.acars[j].go.transform.position.x - Ana.acars[i].go.transform.position.x;
 						float dz = Ana.acars[j].go.transform.position.z - Ana.acars[i].go.transform.position.z;
 						
-						float z0, z1, z2, z3, x0, x1, x2, x3, z_cizgi, x_cizgi;
+						float i_x, i_z, j_x, j_z, player_x, player_z, x2, x3, z_cizgi, x_cizgi;
 						float m,d;
 						
 						
-						z0 = Ana.acars[i].go.transform.position.x;
-						z1 = Ana.acars[i].go.transform.position.z;
+						i_x = Ana.acars[i].go.transform.position.x;
+						i_z = Ana.acars[i].go.transform.position.z;
 						
-						z2 = Ana.acars[j].go.transform.position.x;
-						z3 = Ana.acars[j].go.transform.position.z;
+						j_x = Ana.acars[j].go.transform.position.x;
+						j_z = Ana.acars[j].go.transform.position.z;
 						
-						x0=base.transform.position.x;
-						x1=base.transform.position.z;
+						player_x=base.transform.position.x;
+						player_z=base.transform.position.z;
 						
 						bool ok_b = false;
 						
 						// Score only when the player's x lies between the two cars, so the player
 						// is driving through the gap and not around it.
-						if(x0<z0 && x0>z2) { ok_b = true; } else if(x0>z0 && x0<z2) { ok_b = true; }
+						if(player_x<i_x && player_x>j_x) { ok_b = true; } else if(player_x>i_x && player_x<j_x) { ok_b = true; }
 						if(ok_b) {
 							if(Mathf.Abs(dx)<4.5f) { if(Mathf.Abs(dx)>1f) {
 									// The two cars define a line in the x/z plane. z_cizgi is that
@@ -146,9 +146,9 @@ public class aaaa : MonoBehaviour {
 									// and j at (3,16): m=0.5. With the player at z=12, d=1 and the
 									// line is at x=1, so a player at x=0.5 gives z_fark=-0.5.
 									m = dx/dz;
-									d = (x1-z1)*m;
-									z_cizgi = z0+d;
-									float z_fark = x0-z_cizgi;
+									d = (player_z-i_z)*m;
+									z_cizgi = i_x+d;
+									float z_fark = player_x-z_cizgi;
 									
 									vd_b = true;
 										
@@ -198,27 +198,27 @@ public class aaaa : MonoBehaviour {
 
 						
 						
-						float z0, z1, z2, z3, x0, x1, x2, x3, z_cizgi, x_cizgi;
+						float i_x, i_z, j_x, j_z, player_x, player_z, x2, x3, z_cizgi, x_cizgi;
 						float m,d;
 						
 						
-						z0 = Ana.acars[i].go.transform.position.x;
-						z1 = Ana.acars[i].go.transform.position.z;
+						i_x = Ana.acars[i].go.transform.position.x;
+						i_z = Ana.acars[i].go.transform.position.z;
 						
-						z2 = Ana.acars[j].go.transform.position.x;
-						z3 = Ana.acars[j].go.transform.position.z;
+						j_x = Ana.acars[j].go.transform.position.x;
+						j_z = Ana.acars[j].go.transform.position.z;
 						
-						x0=base.transform.position.x;
-						x1=base.transform.position.z;
+						player_x=base.transform.position.x;
+						player_z=base.transform.position.z;
 						
 						// This pass type uses cars 4 to 6.8 apart sideways, which is wider than
 						// Goal0's 1 to 4.5.
 						if(Mathf.Abs(dx)>4f) { if(Mathf.Abs(dx)<6.8f) {
 							
 							m = dx/dz;
-							d = (x1-z1)*m;
-							z_cizgi = z0+d;
-							float z_fark = x0-z_cizgi;
+							d = (player_z-i_z)*m;
+							z_cizgi = i_x+d;
+							float z_fark = player_x-z_cizgi;
 							vd_b = true;
 							
 							if(z_gol1_cizgi_fark==1000f) {
@@ -262,26 +262,26 @@ public class aaaa : MonoBehaviour {
 						float dx = Ana.acars[j].go.transform.position.x - Ana.acars[i].go.transform.position.x;
 						float dz = Ana.acars[j].go.transform.position.z - Ana.acars[i].go.transform.position.z;
 						
-						float z0, z1, z2, z3, x0, x1, x2, x3, z_cizgi, x_cizgi;
+						float i_x, i_z, j_x, j_z, player_x, player_z, x2, x3, z_cizgi, x_cizgi;
 						float m,d;
 						
 						
-						z0 = Ana.acars[i].go.transform.position.x;
-						z1 = Ana.acars[i].go.transform.position.z;
+						i_x = Ana.acars[i].go.transform.position.x;
+						i_z = Ana.acars[i].go.transform.position.z;
 						
-						z2 = Ana.acars[j].go.transform.position.x;
-						z3 = Ana.acars[j].go.transform.position.z;
+						j_x = Ana.acars[j].go.transform.position.x;
+						j_z = Ana.acars[j].go.transform.position.z;
 						
-						x0=base.transform.position.x;
-						x1=base.transform.position.z;
+						player_x=base.transform.position.x;
+						player_z=base.transform.position.z;
 
 						// This pass type uses cars under 0.5 apart sideways, so they sit almost in
 						// one lane, one behind and one ahead.
 						if(0.5f>Mathf.Abs(dx)) { 
 								m = dx/dz;
-								d = (x1-z1)*m;
-								z_cizgi = z0+d;
-								float z_fark = x0-z_cizgi;
+								d = (player_z-i_z)*m;
+								z_cizgi = i_x+d;
+								float z_fark = player_x-z_cizgi;
 								
 								vd_b = true;
 									
@@ -481,24 +481,24 @@ public class aaaa : MonoBehaviour {
 		// 0.66. Asin needs |dx| up to govde_boyu, which small per-frame steps keep.
 		float arc = Mathf.Rad2Deg*Mathf.Asin(dx/govde_boyu);
 		arc*=rot_f;
-		float cc = Ana.Aci180(  base.transform.rotation.eulerAngles.y);
+		float yon = Ana.Aci180(  base.transform.rotation.eulerAngles.y);
 		// If the body would turn past the wheel target, it snaps to the target and may start a
 		// skid. Otherwise it follows the travelled heading with no skid.
-		if(Mathf.Abs(cc+arc) > Mathf.Abs(teker_aci*rot_f)) {
+		if(Mathf.Abs(yon+arc) > Mathf.Abs(teker_aci*rot_f)) {
 			base.transform.rotation = Quaternion.Euler(0,teker_aci*rot_f,0);
 			
-			float c1,c2,tc;
+			float fark_esik,teker_esik,hiz_esik;
 			// While already skidding, the thresholds are lower (0.3 off, 10 degrees of wheel,
 			// above 70 km/h), so a skid holds more easily than it starts (0.7, 13, 100).
-			if(skid_l_b) { c1=0.3f; c2=10f; tc = 70f; }
-			else { if(skid_r_b) { c1=0.3f; c2=10f; tc = 70f; }
-			else { c1 = 0.7f; c2=13f; tc=100f; } }
+			if(skid_l_b) { fark_esik=0.3f; teker_esik=10f; hiz_esik = 70f; }
+			else { if(skid_r_b) { fark_esik=0.3f; teker_esik=10f; hiz_esik = 70f; }
+			else { fark_esik = 0.7f; teker_esik=13f; hiz_esik=100f; } }
 			
-			if(Mathf.Abs(cc+arc) - Mathf.Abs(teker_aci*rot_f) > c1) {
-				if(v_kmh>tc) {
-					if((teker_aci)>c2) {
+			if(Mathf.Abs(yon+arc) - Mathf.Abs(teker_aci*rot_f) > fark_esik) {
+				if(v_kmh>hiz_esik) {
+					if((teker_aci)>teker_esik) {
 						skid_l_b=true; skid_r_b=false;
-					} else if(teker_aci<-c2) {
+					} else if(teker_aci<-teker_esik) {
 						skid_l_b=false; skid_r_b=true;
 					} else {
 						skid_l_b=false; skid_r_b=false;
@@ -510,9 +510,8 @@ public class aaaa : MonoBehaviour {
 				skid_l_b=false; skid_r_b=false;
 			}
 		} else {
-			Vector3 rr = new Vector3(0,cc+arc,0);
 			
-			base.transform.rotation = Quaternion.Euler(rr);
+			base.transform.rotation = Quaternion.Euler(new Vector3(0,yon+arc,0));
 			skid_l_b=false; skid_r_b=false;
 		}
 		}
@@ -540,8 +539,7 @@ public class aaaa : MonoBehaviour {
 		dx = Mathf.Sin(0.017453292f*teker_aci)*a;
 		// While scraping, sideways motion is cut to 13%.
 		if(col_stay_b) { dx *= 0.13f; }
-		Vector3 playerpos = new Vector3( base.transform.position.x + dx, base.transform.position.y ,base.transform.position.z+dz);
-		base.transform.position = playerpos;
+		base.transform.position = new Vector3( base.transform.position.x + dx, base.transform.position.y ,base.transform.position.z+dz);
 		last_dx = dx;
 	}
 	
@@ -570,10 +568,10 @@ public class aaaa : MonoBehaviour {
 		// The wheel returns to centre at 200 degrees per second. It is set to exactly 0 when the
 		// next step would cross centre or the angle is within 1 degree.
 		float a = 200f*Time.deltaTime;
-		float a2 = Mathf.Sign(Ana.Aci180(teker_aci));
+		float isaret = Mathf.Sign(Ana.Aci180(teker_aci));
 		
 		if(Mathf.Abs(Ana.Aci180(teker_aci))>1f) {
-			a*=-a2;
+			a*=-isaret;
 			if(Mathf.Sign(teker_aci+a) == Mathf.Sign(teker_aci)) {
 				teker_aci+=a;
 				teker_aci=Ana.Aci180(teker_aci);
