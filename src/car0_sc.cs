@@ -51,7 +51,7 @@ public class car0_sc : MonoBehaviour {
         {
             return;
         }
-        float a, b;
+        float z, x;
 
         // The position is reset every frame, which undoes the far-away offset set by Exp while car
         // 0 is selected.
@@ -67,8 +67,8 @@ public class car0_sc : MonoBehaviour {
         if (Ana.mn_m == 2)
         {
             gaz_firen_x = 0;
-            b = 0;
-            a = 0;
+            x = 0;
+            z = 0;
         }
 
 
@@ -76,17 +76,17 @@ public class car0_sc : MonoBehaviour {
         // Roll: 0.002 × km/h × wheel angle, kept within ±4.5. For example, 100 km/h and a wheel
         // angle of 10 gives 2. Pitch from steering uses half that factor and is always made zero
         // or negative.
-        float egilme_x = 0.002f;
-        a = egilme_x * Ana.v_kmh * Ana.teker_acisi;
-        a = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, a);
+        float kat = 0.002f;
+        z = kat * Ana.v_kmh * Ana.teker_acisi;
+        z = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, z);
 
 
-        egilme_x = 0.001f;
-        b = egilme_x * Ana.v_kmh * Ana.teker_acisi;
-        b = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, b);
+        kat = 0.001f;
+        x = kat * Ana.v_kmh * Ana.teker_acisi;
+        x = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, x);
 
-        if (b > 0)
-            b = -b;
+        if (x > 0)
+            x = -x;
 
 
         // Throttle pitches the car back by 0.3 per frame. Braking above 42 km/h pitches it
@@ -137,12 +137,12 @@ public class car0_sc : MonoBehaviour {
 
         // The pedal part is capped at ±1.6, and the total pitch at ±3.
         gaz_firen_x = Mathf.Clamp(gaz_firen_x, -1.6f, +1.6f);
-        b += gaz_firen_x;
-        b = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, b);
+        x += gaz_firen_x;
+        x = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, x);
 
 
-        hedef_x = b;
-        hedef_z = a;
+        hedef_x = x;
+        hedef_z = z;
 
         hedef_x_t = 0.06f;
         hedef_z_t = 0.03f;
@@ -175,18 +175,18 @@ public class car0_sc : MonoBehaviour {
         }
 
 
-        // Only the raw targets a and b are applied here; the smoothed anlik values are worked out
+        // Only the raw targets z and x are applied here; the smoothed anlik values are worked out
         // above but not used.
-        transform.localRotation = Quaternion.Euler(b, 0, a);
+        transform.localRotation = Quaternion.Euler(x, 0, z);
 
 
         nokta_z = transform.position.z + CAR_OFS_Z;
 
         int i = 0;
 
-        int a55 = Ana.acars.Length;
+        int adet = Ana.acars.Length;
 
-        for (i = 0; i < a55; i++)
+        for (i = 0; i < adet; i++)
         {
 
             // Checks each active traffic car not yet passed, within 15 and slower than the player,
