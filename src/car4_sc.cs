@@ -57,29 +57,29 @@ public class car4_sc : MonoBehaviour {
 			return;
 		}
 		
+		float z;
 		float x;
-		float y;
 		if(Ana.mn_m == 2)
 		{
 			gaz_firen_x = 0;
-			y = 0;
 			x = 0;
+			z = 0;
 		}
 	
 		
 		float oran = 0.002f;
 		// Roll grows with speed times wheel angle; 100 km/h at 10 degrees gives 2, capped at ±4.5.
-		x = oran* Ana.v_kmh * Ana.teker_acisi;
-		x = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, x);
+		z = oran* Ana.v_kmh * Ana.teker_acisi;
+		z = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, z);
 		
 		oran = 0.001f;
-		y = oran* Ana.v_kmh * Ana.teker_acisi;
-		y = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, y);
+		x = oran* Ana.v_kmh * Ana.teker_acisi;
+		x = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, x);
 		
 		// Pitch from steering only ever leans one way, whichever way the car turns.
-		if(y > 0)
+		if(x > 0)
 		{
-			y = -y;
+			x = -x;
 		}
 		// donme sonrasi artik tekrar gaza basinca tekar o duruma gidsin diye firen gaz ilk baslangic noktasi
 		if(Ana.car_gaz_b)
@@ -121,19 +121,19 @@ public class car4_sc : MonoBehaviour {
 		}
 		gaz_firen_x = Mathf.Clamp(gaz_firen_x, -1.6f, 1.6f);
 		// Throttle pitch adds onto steering pitch, then the sum is kept within ±3.
-		y+=gaz_firen_x;
-		y = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, y);
+		x+=gaz_firen_x;
+		x = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, x);
 		
 		
-		hedef_x = y;
-		hedef_z= x;
+		hedef_x = x;
+		hedef_z= z;
 		
 		hedef_x_t = 0.06f;
 		hedef_z_t = 0.03f;
 		
 	
 		
-		// anlik_x and anlik_z ease toward the targets, but the rotation below uses y and x
+		// anlik_x and anlik_z ease toward the targets, but the rotation below uses x and z
 		// directly.
 		anlik_x= anlik_x + (Time.deltaTime/hedef_x_t)*(hedef_x - anlik_x);
 		if(hedef_x > 0)
@@ -168,7 +168,7 @@ public class car4_sc : MonoBehaviour {
 		
 		
 		// Pitch on X, roll on Z; applied as local rotation under the parent.
-		transform.localRotation = Quaternion.Euler(y, 0, x);
+		transform.localRotation = Quaternion.Euler(x, 0, z);
 		
 		
 		

@@ -51,30 +51,30 @@ public class car5_sc : MonoBehaviour {
 			return;
 		}
 		
+		float z;
 		float x;
-		float y;
 		if(Ana.mn_m == 2)
 		{
 			gaz_firen_x = 0;
-			y = 0;
 			x = 0;
+			z = 0;
 		}
 	
 		
 		float oran = 0.002f;
 		// Roll is speed times wheel angle times 0.002; 100 km/h at 10 degrees gives 2, capped at
 		// ±4.5.
-		x = oran* Ana.v_kmh * Ana.teker_acisi;
-		x = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, x);
+		z = oran* Ana.v_kmh * Ana.teker_acisi;
+		z = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, z);
 		
 		oran = 0.001f;
-		y = oran* Ana.v_kmh * Ana.teker_acisi;
-		y = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, y);
+		x = oran* Ana.v_kmh * Ana.teker_acisi;
+		x = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, x);
 		
 		// Pitch from steering only ever leans one way, whichever way the car turns.
-		if(y > 0)
+		if(x > 0)
 		{
-			y = -y;
+			x = -x;
 		}
 		// donme sonrasi artik tekrar gaza basinca tekar o duruma gidsin diye firen gaz ilk baslangic noktasi
 		if(Ana.car_gaz_b)
@@ -116,19 +116,19 @@ public class car5_sc : MonoBehaviour {
 		}
 		gaz_firen_x = Mathf.Clamp(gaz_firen_x, -1.6f, 1.6f);
 		// Throttle pitch adds onto steering pitch, then the sum is kept within ±3.
-		y+=gaz_firen_x;
-		y = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, y);
+		x+=gaz_firen_x;
+		x = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, x);
 		
 		
-		hedef_x = y;
-		hedef_z= x;
+		hedef_x = x;
+		hedef_z= z;
 		
 		hedef_x_t = 0.06f;
 		hedef_z_t = 0.03f;
 		
 	
 		
-		// anlik_x and anlik_z ease toward the targets, but the rotation uses y and x directly.
+		// anlik_x and anlik_z ease toward the targets, but the rotation uses x and z directly.
 		anlik_x= anlik_x + (Time.deltaTime/hedef_x_t)*(hedef_x - anlik_x);
 		if(hedef_x > 0)
 		{
@@ -161,7 +161,7 @@ public class car5_sc : MonoBehaviour {
 		}
 		
 		
-		transform.localRotation = Quaternion.Euler(y, 0, x);			
+		transform.localRotation = Quaternion.Euler(x, 0, z);			
 		
 		nokta_z = transform.position.z + CAR_OFS_Z;
 
