@@ -58,32 +58,32 @@ public class car9_sc : MonoBehaviour
             return;
         }
 
-        float rotz_z;
-        float rotz_x;
+        float rot_z;
+        float rot_x;
         // Rotation
         // kmh to rotation for z
         if (Ana.mn_m == 2)
         {
             gaz_firen_x = 0;
-            rotz_x = 0;
-            rotz_z = 0;
+            rot_x = 0;
+            rot_z = 0;
         }
         float kat = 0.002f;
         // Roll grows with speed times wheel angle; at 100 km/h and angle 10 that is 0.002*100*10 =
         // 2 degrees.
-        rotz_z = kat * Ana.v_kmh* Ana.teker_acisi;
+        rot_z = kat * Ana.v_kmh* Ana.teker_acisi;
         // limit to [-4.5, +4.5]
-        rotz_z = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, rotz_z);
+        rot_z = Ana.Limit(-MAX_EGILME_ACISI_Z, MAX_EGILME_ACISI_Z, rot_z);
 
         // kmh to rotation for x
         kat = 0.001f;
         // Pitch uses half the roll factor, so the same 100 km/h and angle 10 gives 1 degree.
-        rotz_x = kat * Ana.v_kmh* Ana.teker_acisi;
+        rot_x = kat * Ana.v_kmh* Ana.teker_acisi;
         // limit to [-3.00, +3.00]
-        rotz_x = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, rotz_x);
+        rot_x = Ana.Limit(-MAX_EGILME_ACISI_X, MAX_EGILME_ACISI_X, rot_x);
         // Steering either way only ever tips the nose one way, since a positive value is flipped
         // negative.
-        if (rotz_x > 0) rotz_x = -rotz_x;
+        if (rot_x > 0) rot_x = -rot_x;
 
 
         if (Ana.car_gaz_b)
@@ -125,13 +125,13 @@ public class car9_sc : MonoBehaviour
         // The pedal offset stays within ±1.6 however long a pedal is held, so it recovers at once
         // on release.
         gaz_firen_x = Mathf.Clamp(gaz_firen_x, -1.6f, 1.6f);
-        rotz_x += gaz_firen_x;
+        rot_x += gaz_firen_x;
         // After adding the pedal offset the pitch is limited again, so the sum never leaves ±3
         // degrees.
-        rotz_x = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, rotz_x);
+        rot_x = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, rot_x);
 
-        hedef_x = rotz_x;
-        hedef_z = rotz_z;
+        hedef_x = rot_x;
+        hedef_z = rot_z;
         hedef_x_t = 0.06f;
         hedef_z_t = 0.03f;
 
@@ -166,8 +166,8 @@ public class car9_sc : MonoBehaviour
         }
 
 
-        // The rotation applies rotz_x and rotz_z directly, not the eased anlik values.
-        transform.localRotation = Quaternion.Euler(rotz_x,0,rotz_z);
+        // The rotation applies rot_x and rot_z directly, not the eased anlik values.
+        transform.localRotation = Quaternion.Euler(rot_x,0,rot_z);
 
 
         // The check point lies 2.14 units behind the transform and is recomputed each frame as the
