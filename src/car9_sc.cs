@@ -162,7 +162,7 @@ public class car9_sc : MonoBehaviour
         }
         else
         {
-            float t2 = Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, anlik_z);
+            Ana.Limit(-MAX_EGILME_ACISI_X2, MAX_EGILME_ACISI_X2, anlik_z);
         }
 
 
