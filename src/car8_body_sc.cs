@@ -58,11 +58,11 @@ public class car8_body_sc : MonoBehaviour
                 // Tattoo 0 means no decal; other values index Ana.l_dovme.
                 mats[govde].SetTexture("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]);
                 Color invert;
-                Color a = Ana.l_scar[Ana.car_selected_i].renk;
-                invert = new Color((1.0f-a.r), (1.0f - a.g), (1.0f - a.b));
+                Color renk = Ana.l_scar[Ana.car_selected_i].renk;
+                invert = new Color((1.0f-renk.r), (1.0f - renk.g), (1.0f - renk.b));
                 // Lerp 0.8 toward the inverse sets the decal near the opposite colour; for red
                 // (1,0,0) it is (0.2,0.8,0.8).
-                Color c = Color.Lerp(a, invert, 0.8f);
+                Color c = Color.Lerp(renk, invert, 0.8f);
                 mats[govde].SetColor("_DiffuseColor", c);
             }
             else
