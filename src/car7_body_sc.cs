@@ -44,17 +44,17 @@ public class car7_body_sc : MonoBehaviour {
 			// Tattoo 0 means no decal; other values index Ana.l_dovme.
 			if(Ana.l_scar[Ana.car_selected_i].tattoo != 0)
 			{
-				mats[0].SetTexture ("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]); 	
+				mats[govde].SetTexture ("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]); 	
 				
 				Color renk_oringinal = Ana.l_scar[Ana.car_selected_i].renk;
 				// 80% toward the inverse colour; for example red (1,0,0) gives (0.2, 0.8, 0.8).
 				Color renk_complement =Color.Lerp(renk_oringinal, new Color(1-renk_oringinal.r,1-renk_oringinal.g,1-renk_oringinal.b), 0.8f);
-				mats[0].SetColor ("_DiffuseColor", renk_complement); 
+				mats[govde].SetColor ("_DiffuseColor", renk_complement); 
 			}
 			else
 			{
 				// Transparent colour so no decal shows.
-				mats[0].SetColor ("_DiffuseColor", new Color(0,0,0,0));
+				mats[govde].SetColor ("_DiffuseColor", new Color(0,0,0,0));
 			}
 			mats[firenlamba].SetFloat ("_Intensity", 2.0f);
 			
