@@ -40,12 +40,12 @@ public class car14_body_sc : MonoBehaviour
         if (Ana.mn_m == 1)
         {
             // Material indexes follow this mesh's slots: 6 body, 7 stripe, 2 brake lamp.
-            mats[6].SetColor("_BaseColor", Ana.l_scar[Ana.car_selected_i].renk);
-            mats[7].SetColor("_Color", Ana.l_scar[Ana.car_selected_i].renk * 0.3f);
+            mats[govde].SetColor("_BaseColor", Ana.l_scar[Ana.car_selected_i].renk);
+            mats[serit].SetColor("_Color", Ana.l_scar[Ana.car_selected_i].renk * 0.3f);
 
             if (Ana.l_scar[Ana.car_selected_i].tattoo != 0)
             {
-                mats[6].SetTexture("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]);
+                mats[govde].SetTexture("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]);
             }
 
             if (Ana.l_scar[Ana.car_selected_i].tattoo != 0)
@@ -54,15 +54,15 @@ public class car14_body_sc : MonoBehaviour
                 // With a decal, its tint lies 80 percent of the way to the colour's inverse, e.g.
                 // red (1,0,0) gives (0.2,0.8,0.8).
                 Color c2 = Color.Lerp(c, new Color(1f - c.r, 1f - c.g, 1f - c.b), 0.8f);
-                mats[6].SetColor("_DiffuseColor", c2);
+                mats[govde].SetColor("_DiffuseColor", c2);
             }
             else
             {
-                mats[6].SetColor("_DiffuseColor", new Color(0, 0, 0, 0));
+                mats[govde].SetColor("_DiffuseColor", new Color(0, 0, 0, 0));
             }
 
             // Lamps stay lit in mode 1 so the preview shows them.
-            mats[2].SetFloat("_Intensity", 2);
+            mats[firenlamba].SetFloat("_Intensity", 2);
         }
         else
         {
@@ -70,11 +70,11 @@ public class car14_body_sc : MonoBehaviour
 
             if (Ana.car_firen_b)
             {
-                mats[2].SetFloat("_Intensity", 2);
+                mats[firenlamba].SetFloat("_Intensity", 2);
             }
             else
             {
-                mats[2].SetFloat("_Intensity", 0);
+                mats[firenlamba].SetFloat("_Intensity", 0);
             }
         }
     }

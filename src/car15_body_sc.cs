@@ -40,12 +40,12 @@ public class car15_body_sc : MonoBehaviour
         if (Ana.mn_m == 1)
         {
             // On this mesh the slots are 0 body, 4 stripe, 5 brake lamp.
-            mats[0].SetColor("_BaseColor", Ana.l_scar[Ana.car_selected_i].renk);
-            mats[4].SetColor("_Color", Ana.l_scar[Ana.car_selected_i].renk * 0.3f);
+            mats[govde].SetColor("_BaseColor", Ana.l_scar[Ana.car_selected_i].renk);
+            mats[serit].SetColor("_Color", Ana.l_scar[Ana.car_selected_i].renk * 0.3f);
 
             if (Ana.l_scar[Ana.car_selected_i].tattoo != 0)
             {
-                mats[0].SetTexture("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]);
+                mats[govde].SetTexture("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]);
             }
 
             if (Ana.l_scar[Ana.car_selected_i].tattoo != 0)
@@ -54,15 +54,15 @@ public class car15_body_sc : MonoBehaviour
                 // With a decal, its tint lies 80 percent toward the inverse, e.g. red (1,0,0)
                 // gives (0.2,0.8,0.8).
                 Color c2 = Color.Lerp(c, new Color(1f - c.r, 1f - c.g, 1f - c.b), 0.8f);
-                mats[0].SetColor("_DiffuseColor", c2);
+                mats[govde].SetColor("_DiffuseColor", c2);
             }
             else
             {
-                mats[0].SetColor("_DiffuseColor", new Color(0, 0, 0, 0));
+                mats[govde].SetColor("_DiffuseColor", new Color(0, 0, 0, 0));
             }
 
             // Lamps stay lit in mode 1 so the preview shows them.
-            mats[5].SetFloat("_Intensity", 2);
+            mats[firenlamba].SetFloat("_Intensity", 2);
         }
         else
         {
@@ -70,11 +70,11 @@ public class car15_body_sc : MonoBehaviour
 
             if (Ana.car_firen_b)
             {
-                mats[5].SetFloat("_Intensity", 2);
+                mats[firenlamba].SetFloat("_Intensity", 2);
             }
             else
             {
-                mats[5].SetFloat("_Intensity", 0);
+                mats[firenlamba].SetFloat("_Intensity", 0);
             }
         }
     }
