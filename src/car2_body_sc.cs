@@ -44,11 +44,11 @@ public class car2_body_sc : MonoBehaviour
 			if(Ana.l_scar[Ana.car_selected_i].tattoo != 0)
 			{
 				mats[5].SetTexture("_DiffuseMap", Ana.l_dovme[Ana.l_scar[Ana.car_selected_i].tattoo]);	
-				Color tat_den = Ana.l_scar[Ana.car_selected_i].renk;
+				Color renk = Ana.l_scar[Ana.car_selected_i].renk;
 				// Decal tint is 80 percent toward the inverse of the body colour, so it stands
 				// out.
-				Color tat_den2 = Color.Lerp(tat_den, new Color(1-tat_den.r,1-tat_den.g,1-tat_den.b), 0.8f);
-				mats[5].SetColor("_DiffuseColor", tat_den2);
+				Color dovme_renk = Color.Lerp(renk, new Color(1-renk.r,1-renk.g,1-renk.b), 0.8f);
+				mats[5].SetColor("_DiffuseColor", dovme_renk);
 			}
 			else	
 			{
