@@ -24,13 +24,13 @@ public class ga_accel_price_sc : MonoBehaviour
 			a.enabled = true;
 			
 			float diff;
-			int diff2;
+			int price;
 
 			// Price doubles per 0.01 step: 3 steps give 2^3 times 100, which is 800; steps are
 			// capped at 18 and the price at 50000.
 			diff = Ana.l_scar[Ana.car_selected_i].accel - Ana.l_defcar[Ana.car_selected_i].ACCEL_DEF;
-			diff2 = Mathf.RoundToInt(diff*100);
-			diff = diff2;
+			price = Mathf.RoundToInt(diff*100);
+			diff = price;
 			
 			if(diff > 18)
 			{
@@ -38,17 +38,17 @@ public class ga_accel_price_sc : MonoBehaviour
 			}			
 			
 			diff = Mathf.Pow(2,diff);     
-			diff2 = Mathf.RoundToInt(diff);
-			diff2 = diff2 * 100;
-			if(diff2 > 50000)
+			price = Mathf.RoundToInt(diff);
+			price = price * 100;
+			if(price > 50000)
 			{
-				diff2 = 50000;
+				price = 50000;
 			}
 			
 			
-			Ana.need_gold_accel = diff2;
+			Ana.need_gold_accel = price;
 			
-			a.text = diff2.ToString();
+			a.text = price.ToString();
 			
 		}
 	}

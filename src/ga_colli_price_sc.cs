@@ -27,34 +27,34 @@ public class ga_colli_price_sc : MonoBehaviour {
 			lab.enabled = true;
 			
 			//Расчитаем цену.
-			float xc;
-			int yc;
+			float diff;
+			int price;
 			
 			//Make gold.
-			xc = Ana.l_scar[Ana.car_selected_i].colli - Ana.l_defcar[Ana.car_selected_i].COLLI_DEF;
+			diff = Ana.l_scar[Ana.car_selected_i].colli - Ana.l_defcar[Ana.car_selected_i].COLLI_DEF;
 			
 			// Steps bought above COLLI_DEF; rounding absorbs float drift such as 2.9999.
-			yc = Mathf.RoundToInt(xc*100);
+			price = Mathf.RoundToInt(diff*100);
 			
-			xc = yc;
+			diff = price;
 			
 			// Caps the exponent so 2^18*100 still fits in an int.
-			if(xc > 18.0f) xc = 18;
+			if(diff > 18.0f) diff = 18;
 			
 			//2 ^ x.
-			xc = Mathf.Pow(2.0f,xc);
+			diff = Mathf.Pow(2.0f,diff);
 			
-			yc = Mathf.RoundToInt(xc);
+			price = Mathf.RoundToInt(diff);
 			
-			yc *= 100;
+			price *= 100;
 			
 			// E.g. 3 steps: 2^3*100 = 800; from 9 steps (51200) the price holds at 50000.
-			if(yc > 50000) yc = 50000;
+			if(price > 50000) price = 50000;
 			
 			//Запишем нужную цену.
-			Ana.need_gold_colli = yc;
+			Ana.need_gold_colli = price;
 			
-			lab.text = yc.ToString();
+			lab.text = price.ToString();
 			
 		}//Else colli not max.
 

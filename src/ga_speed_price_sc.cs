@@ -23,28 +23,28 @@ public class ga_speed_price_sc : MonoBehaviour {
 			
 			lab.enabled = true;
 			
-			float xc;
-			int yc;
+			float diff;
+			int price;
 			
-			xc = Ana.l_scar[Ana.car_selected_i].speed - Ana.l_defcar[Ana.car_selected_i].SPEED_DEF;
+			diff = Ana.l_scar[Ana.car_selected_i].speed - Ana.l_defcar[Ana.car_selected_i].SPEED_DEF;
 			
-			yc = Mathf.RoundToInt(xc*100);
+			price = Mathf.RoundToInt(diff*100);
 			
-			xc = yc;
+			diff = price;
 			
-			if(xc > 18.0f) xc = 18;
+			if(diff > 18.0f) diff = 18;
 			
-			xc = Mathf.Pow(2.0f,xc);
+			diff = Mathf.Pow(2.0f,diff);
 			
-			yc = Mathf.RoundToInt(xc);
+			price = Mathf.RoundToInt(diff);
 			
-			yc *= 100;
+			price *= 100;
 			
-			if(yc > 50000) yc = 50000;
+			if(price > 50000) price = 50000;
 			
-			Ana.need_gold_speed = yc;
+			Ana.need_gold_speed = price;
 			
-			lab.text = yc.ToString();
+			lab.text = price.ToString();
 			
 		}
 		
