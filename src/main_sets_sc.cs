@@ -70,24 +70,24 @@ public class main_sets_sc : MonoBehaviour {
 	
 	public void TikRate (){
 
-		string pn__;
+		string url;
 
 		// Only Android gets the market link. Every other platform, the editor included, gets the
 		// iTunes link.
 		if (Application.platform == RuntimePlatform.Android) {
 			
-			pn__ = "market://details?id=YOUR_APP_ID";
+			url = "market://details?id=YOUR_APP_ID";
 			
 		}else{
 			
-			pn__ = "http://itunes.apple.com/app/idYOUR_APP_ID";
+			url = "http://itunes.apple.com/app/idYOUR_APP_ID";
 			
 		}
 
 		// A failed open is only logged, and the button does nothing.
 		try
 		{
-			Application.OpenURL(pn__);
+			Application.OpenURL(url);
 		}
 		catch(System.Exception e)
 		{

@@ -42,24 +42,24 @@ public class moregames_sc : MonoBehaviour {
 	
 	public void OnClick() {
 
-		string pn__;
+		string url;
 		
 
 		// Android links use the package name in com. Every other platform uses the numeric id.
 		if (ai_b == false) {
 			
-			pn__ = "market://details?id=" + com[n];
+			url = "market://details?id=" + com[n];
 			
 		}else{
 			
-			pn__ = "http://itunes.apple.com/app/id" + id[n];
+			url = "http://itunes.apple.com/app/id" + id[n];
 			
 		}
 		
 		
 		try
 		{
-			Application.OpenURL(pn__);
+			Application.OpenURL(url);
 		}
 		catch(System.Exception e)
 		{

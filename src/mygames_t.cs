@@ -43,17 +43,17 @@ public class mygames_t : MonoBehaviour {
 	public void OnClick() {
 		
 
-		string pn__;
+		string url;
 
 
 		if (ai_b == false) {
 			
-			pn__ = "market://details?id=" + com[Ana.mygames[n]];
+			url = "market://details?id=" + com[Ana.mygames[n]];
 			
 			
 		}else{
 			
-			pn__ = "http://itunes.apple.com/app/id" + id[Ana.mygames[n]];
+			url = "http://itunes.apple.com/app/id" + id[Ana.mygames[n]];
 			
 
 		}
@@ -61,7 +61,7 @@ public class mygames_t : MonoBehaviour {
 
 		try
 		{
-			Application.OpenURL(pn__);
+			Application.OpenURL(url);
 
 			// Sent only when OpenURL did not throw. It carries the slot and the game index.
 			Ana.genel.SendMessage("MyEvent", new string[] { "rek", n.ToString(), Ana.mygames[n].ToString() });
