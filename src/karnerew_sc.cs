@@ -30,8 +30,7 @@ public class karnerew_sc : MonoBehaviour
     public void OnClick()
     {   
         // False means no ad could be shown; only then is the event sent and the popup opened.
-        bool dr = Ana.RewVidAdShowKarne();
-        if(!dr)
+        if(!Ana.RewVidAdShowKarne())
         {
             // The flag stays set while the popup is up and is cleared by either Ok or dismissal.
             Ana.rewmn_b=true;

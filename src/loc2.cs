@@ -22,9 +22,7 @@ public class loc2 : MonoBehaviour {
 		// Skips the text until the language table has entries. locno must be a valid index.
 		if(Ana.dil_l!=null && Ana.dil_l.Count>0)
 		{
-			string yz_ = Ana.dil_l[Ana.dil_i][locno];
-			
-			l_l.text = yz_;
+			l_l.text = Ana.dil_l[Ana.dil_i][locno];
 		}
 		
 	}

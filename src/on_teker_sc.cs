@@ -17,8 +17,7 @@ public class on_teker_sc : MonoBehaviour {
 		}//notr
 		float kmh=Ana.v_kmh;
 		// One degree of roll per km/h per second, for example 90 km/h at 0.02 s adds 1.8 degrees.
-		float a=kmh*1f*Time.deltaTime;
-		teker_anlik_aci+=a;
+		teker_anlik_aci+=kmh*1f*Time.deltaTime;
 		teker_anlik_aci=Ana.Aci180(teker_anlik_aci);
 		transform.localRotation= Quaternion.Euler(teker_anlik_aci, Ana.teker_acisi, 0f);
 	}

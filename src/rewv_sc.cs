@@ -19,7 +19,7 @@ public class rewv_sc : MonoBehaviour {
         };
 public void OnClick(){
 // Popup and analytics hit only when the video fails to show; ReMn runs either way.
-bool dp=Ana.RewVidAdShow();if(dp==false){Ana.rewmn_b=true;
+if(Ana.RewVidAdShow()==false){Ana.rewmn_b=true;
 Manager.Client.SendEventHit("rwvno",Ana.rew_showed_c.ToString(),Ana.oyna_c.ToString());
 var popup = new MNPopup("Try Later", "please check internet connection or try later");
 popup.AddAction("Ok", on_action_1);

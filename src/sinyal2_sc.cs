@@ -16,7 +16,7 @@ float dist = Vector3.Distance(transform.position, Ana.aaaa.transform.position);
 // At 5 units or closer brightness is tepe; at 20 units it is a quarter of the way from dip.
 dist = 5.0f/dist;
 dist = Mathf.Clamp01(dist);
-float res = Mathf.Lerp(dip,tepe,dist);a.brightness=res;
+a.brightness=Mathf.Lerp(dip,tepe,dist);
 }else{a.enabled = false;}
  }
 }

@@ -12,16 +12,15 @@ a=gameObject.GetComponent<LensFlare>();
 n=int.Parse(this.gameObject.transform.parent.transform.parent.name.Substring(4));
  }
  void Update () {
-bool d=true;
 if(Ana.acars[n].firensin_m==3){sin_c+=Time.deltaTime;
 // Flips every 0.3 s while firensin_m is 3, a 0.6 s on-off cycle.
-if(sin_c>0.3){sin_b^=d;sin_c=0;}
+if(sin_c>0.3){sin_b^=true;sin_c=0;}
 a.enabled=sin_b;
 float dist = Vector3.Distance(transform.position, Ana.aaaa.transform.position);
 // Within 5 units brightness is tepe; at 10 units it is halfway from dip.
 dist=5.0f/dist;
 dist = Mathf.Clamp01(dist);
-float res = Mathf.Lerp(dip,tepe,dist);a.brightness=res;
+a.brightness=Mathf.Lerp(dip,tepe,dist);
 }else{a.enabled=false;}
  }
 }

@@ -23,8 +23,7 @@ s=a.ToString();if(s.Length==1){s="0"+s;}
 l.text=sa+":"+m+":"+s;
 break;
 default:
-string b=Ana.stats[n].ToString();
-l.text=b;
+l.text=Ana.stats[n].ToString();
 break;
  }}
 }
