@@ -10,16 +10,16 @@ n=int.Parse(this.gameObject.name.Substring(4));
  void Update () {
 switch(n){
 case 2:
-int a=Ana.stats[2];
+int saniye=Ana.stats[2];
 string m,s;
 // stats[2] holds seconds, shown as h:mm:ss with unpadded hours; 3725 gives 1:02:05.
-int saat=a/3600;
-a%=3600;
-int dakika = a/60;
-a%=60;
+int saat=saniye/3600;
+saniye%=3600;
+int dakika = saniye/60;
+saniye%=60;
 string sa=saat.ToString();
 m=dakika.ToString();if(m.Length==1){m="0"+m;}
-s=a.ToString();if(s.Length==1){s="0"+s;}
+s=saniye.ToString();if(s.Length==1){s="0"+s;}
 l.text=sa+":"+m+":"+s;
 break;
 default:
