@@ -24,13 +24,13 @@ public class terr_sc : MonoBehaviour {
 			if(Ana.terr_hangi_m==0)
 			{
 				
-				float mes_11 = Ana.aaaa.transform.position.z - Ana.terr0.transform.position.z;
+				float mes = Ana.aaaa.transform.position.z - Ana.terr0.transform.position.z;
 				
 				if(!Ana.terr_b)
 				{
 					// Once the car is more than 250 past the current tile, the other tile is moved
 					// ahead once. Ana.terr_b stops it moving again every frame.
-					if(mes_11>250){
+					if(mes>250){
 						
 						Ana.terr_b=true;
 
@@ -42,7 +42,7 @@ public class terr_sc : MonoBehaviour {
 				}else{
 					
 					// Past 2000, the moved tile becomes the current one and the cycle repeats.
-					if(mes_11>2000){
+					if(mes>2000){
 
 						Ana.terr_b=false;
 
@@ -56,11 +56,11 @@ public class terr_sc : MonoBehaviour {
 			}else{
 			
 
-				float mes_11 = Ana.aaaa.transform.position.z - Ana.terr1.transform.position.z;
+				float mes = Ana.aaaa.transform.position.z - Ana.terr1.transform.position.z;
 
 				if(!Ana.terr_b)
 				{
-					if(mes_11>250){
+					if(mes>250){
 
 
 
@@ -71,7 +71,7 @@ public class terr_sc : MonoBehaviour {
 					}
 				}else{
 					
-					if(mes_11>2000){
+					if(mes>2000){
 						
 
 						
@@ -93,11 +93,11 @@ public class terr_sc : MonoBehaviour {
 			if(Ana.terr_hangi_m==0)
 			{
 				
-				float mes_11 = Ana.aaaa.transform.position.z - Ana.terr2.transform.position.z;
+				float mes = Ana.aaaa.transform.position.z - Ana.terr2.transform.position.z;
 				
 				if(!Ana.terr_b)
 				{
-					if(mes_11>250){
+					if(mes>250){
 						
 						Ana.terr_b=true;
 
@@ -105,7 +105,7 @@ public class terr_sc : MonoBehaviour {
 					}
 				}else{
 					
-					if(mes_11>2000){
+					if(mes>2000){
 
 						Ana.terr_b=false;
 
@@ -119,11 +119,11 @@ public class terr_sc : MonoBehaviour {
 			}else{
 				
 				
-				float mes_11 = Ana.aaaa.transform.position.z - Ana.terr3.transform.position.z;
+				float mes = Ana.aaaa.transform.position.z - Ana.terr3.transform.position.z;
 				
 				if(!Ana.terr_b)
 				{
-					if(mes_11>250){
+					if(mes>250){
 						
 						
 						
@@ -134,7 +134,7 @@ public class terr_sc : MonoBehaviour {
 					}
 				}else{
 					
-					if(mes_11>2000){
+					if(mes>2000){
 
 						Ana.terr_b=false;
 
