@@ -33,16 +33,16 @@ public class S_cevremode_sc : MonoBehaviour {
 
         // Swaps 2 and 6 back to find the lock slot, so lock indices use button order, not
         // environment order.
-        int c = no;
+        int kilit_no = no;
         if (no == 6) {
-            c = 2;
+            kilit_no = 2;
         }
         if (no == 2) {
-            c = 6;
+            kilit_no = 6;
         }
         // Locked: opens the unlock dialog and records if a rewarded video can be offered now.
-        if (Ana.cevrex_lock[c - 1] == 1){
-            Ana.cevre_i = c;
+        if (Ana.cevrex_lock[kilit_no - 1] == 1){
+            Ana.cevre_i = kilit_no;
             NGUITools.SetActive(Ana.cevre_yesno_uip.gameObject, true);
             if (Advertisement.IsReady("rewardedVideo"))
             {

@@ -90,7 +90,7 @@ public class myVehicleTireEffects : MonoBehaviour
 		}
 	}
 	
-	void UpdateTireMarks (MyWheelData wheelData, TireFxData fxData,float f)
+	void UpdateTireMarks (MyWheelData wheelData, TireFxData fxData,float markIntensity)
 	{
 		// Throttles marks to updateInterval; a strip being started (index -1) is always laid at
 		// once.
@@ -120,7 +120,7 @@ public class myVehicleTireEffects : MonoBehaviour
 			// The mark is pushed ahead along the wheel's forward axis in proportion to speed; the
 			// height is fixed at 64.3.
 			Vector3 worldPos = wheelData.go.transform.position + wheelData.go.transform.TransformDirection (Vector3.forward * Ana.v_kmh *Time.deltaTime*0.1f);
-			fxData.lastMarksIndex = r.AddMark (new Vector3(worldPos.x, 64.3f, worldPos.z), Vector3.up, f, 1f, tireWidth, fxData.lastMarksIndex);
+			fxData.lastMarksIndex = r.AddMark (new Vector3(worldPos.x, 64.3f, worldPos.z), Vector3.up, markIntensity, 1f, tireWidth, fxData.lastMarksIndex);
 
 		}
 	}
